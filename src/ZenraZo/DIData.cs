@@ -1,0 +1,143 @@
+using System;
+
+namespace ZenraZo
+{
+    /// <summary>
+    /// Labels and code-to-name lookups for the digital input settings group.
+    /// </summary>
+    public class DIData : DataOnExcel
+    {
+        /// <summary>
+        /// Ten inputs, each a heading row followed by three setting rows, so the array holds 40
+        /// labels in fixed groups of four.
+        /// </summary>
+        public object[] diItems = {"DI 1:", "Use", "Assignment", "Action",
+                                       "DI 2:", "Use", "Assignment", "Action",
+                                       "DI 3:", "Use", "Assignment", "Action",
+                                       "DI 4:", "Use", "Assignment", "Action",
+                                       "DI 5:", "Use", "Assignment", "Action",
+                                       "DI 6:", "Use", "Assignment", "Action",
+                                       "DI 7:", "Use", "Assignment", "Action",
+                                       "DI 8:", "Use", "Assignment", "Action",
+                                       "DI 9:", "Use", "Assignment", "Action",
+                                       "DI 10:", "Use", "Assignment", "Action"};
+
+        /// <summary>
+        /// Inputs 11 to 15 share the four-row layout of diItems, giving 20 labels.
+        /// </summary>
+        public object[] fsgDiItems = {"DI 11:", "Use", "Assignment", "Action",
+                                          "DI 12:", "Use", "Assignment", "Action",
+                                          "DI 13:", "Use", "Assignment", "Action",
+                                          "DI 14:", "Use", "Assignment", "Action",
+                                          "DI 15:", "Use", "Assignment", "Action"};
+
+        /// <summary>
+        /// Extra rows shown for an input whose use decodes to "Generic".
+        /// </summary>
+        public object[] fsgGenericItems = { "State", "Input State", "Goto" };
+
+        /// <summary>
+        /// Maps a stored use code to its display name. The code is cast to Constants, so each case
+        /// depends on that enum member's numeric value rather than its name. Any code without a
+        /// case shows as "Error".
+        /// </summary>
+        private string GetDIName(byte DIName)
+        {
+            // A byte always fits the cast; a value with no matching member falls through to
+            // default.
+            switch ((Constants)DIName)
+            {
+                case Constants.NON_FSG_VERSION:
+                    return "Unused";
+                case Constants.FSG_VERSION:
+                    return "Burner Control";
+                case Constants.SENSOR_DATA_ADRS:
+                    return "Setpt2 Select";
+                case Constants.TRACK_SENSOR_GRP1:
+                    return "Low Fire Hold";
+                case Constants.STANDBY_SENSOR_GRP1:
+                    return "Alarm Reset";
+                case Constants.MAX_SENSORS:
+                    return "Manual Modulate";
+                case Constants.PUM:
+                    return "O2 Trim Disable";
+                case Constants.WAS:
+                    return "Forced Setback";
+                case Constants.PRI:
+                    return "Setback Overide";
+                case Constants.FGR:
+                    return "Sequencing";
+                case Constants.AIR:
+                    return "Sequencing Off";
+                case Constants.FAN:
+                    return "Track On";
+                case Constants.SEC_AIR:
+                    return "Lockout";
+                case Constants.SLE:
+                    return "GVP Normally Open";
+                case Constants.GAS_VALVE_PROVING_NC:
+                    return "GVP Normally Closed";
+                case Constants.GENERIC:
+                    return "Generic";
+                case Constants.PURGE_HOLD:
+                    return "Purge Hold";
+                case Constants.FUEL_VALVE_END:
+                    return "FVES/POC";
+                case Constants.RUN_CHECK:
+                    return "Run/Check";
+                case Constants.AIRFLOW_NORM_CLOSED:
+                    return "Airflow Normally Closed";
+                case Constants.AIRFLOW_NORM_OPEN:
+                    return "Airflow Normally Open";
+                default:
+                    return "Error";
+            }
+        }
+
+        /// <summary>
+        /// Decodes the state setting of a generic input. Only six codes are named, and anything
+        /// else gives "Error".
+        /// </summary>
+        private string GetGenericState(int state)
+        {
+            switch ((Constants)state)
+            {
+                case Constants.NON_FSG_VERSION:
+                    return "All";
+                case Constants.FSG_VERSION:
+                    return "After Prepurge";
+                case Constants.SENSOR_DATA_ADRS:
+                    return "HF Purge Only";
+                case Constants.TRACK_SENSOR_GRP1:
+                    return "After HF Purge";
+                case Constants.STANDBY_SENSOR_GRP1:
+                    return "After LF Purge";
+                case Constants.MAX_SENSORS:
+                    return "PTFI-MTFI";
+                default:
+                    return "Error";
+            }
+        }
+
+        /// <summary>
+        /// Decodes the action of a generic input. Four codes are named, and any other value gives
+        /// "Error".
+        /// </summary>
+        private string GetGenericAction(int action)
+        {
+            switch ((Constants)action)
+            {
+                case Constants.NON_FSG_VERSION:
+                    return "Lockout";
+                case Constants.FSG_VERSION:
+                    return "Standby 1s";
+                case Constants.SENSOR_DATA_ADRS:
+                    return "Standby 3s";
+                case Constants.TRACK_SENSOR_GRP1:
+                    return "Alarm";
+                default:
+                    return "Error";
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace ZenraZo
+{
+    /// <summary>
+    /// Labels for the flame safeguard group.
+    /// </summary>
+    public class FSGData : DataOnExcel
+    {
+        public object[] fsgDataItems = {"Prove P Open", "Post Purge Time", "Recycle", "PTFI Time",
+                                      "MTFI Time", "Pilot", "FFRT", "Profile Select", "Prove Airflow",
+                                      "Fast Gas Valve", "Fast Oil Valve", "Purge Time"};
+
+        /// <summary>
+        /// Separate labels for the gas valve proving settings.
+        /// </summary>
+        public object[] fsgValveProvingItems = {"Test Time 1", "Test Time 2", "Test Method", "Test At"};
+    }
+}

@@ -1,0 +1,905 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using ZenraZo.Properties;
+
+namespace ZenraZo
+{
+    public partial class Form1 : Form
+    {
+        //include data class declarations here for reading revision of read file
+    } // end of Form1
+
+    /// <summary>
+    /// this is base class for other classes in this program
+    /// </summary>
+    public class DataOnExcel
+    {
+
+        /// <summary>
+        /// Column widths are fitted before the indent is applied. Call this after all cells are
+        /// filled, or later values are not taken into account.
+        /// </summary>
+        public void AutoFormatSheet(Microsoft.Office.Interop.Excel._Worksheet sheet)
+        {
+            sheet.Columns.AutoFit();
+            sheet.Columns.IndentLevel = 1; //make look nice
+        }
+
+        public void AutoFormatRange(Microsoft.Office.Interop.Excel.Range rangeVar, object rows, object columns)
+        {
+            // Resize keeps the top-left cell of rangeVar and grows the block to rows by columns,
+            // so a 1x1 start with (16, 2) borders a 16-row, 2-column block. Reassigning the
+            // parameter changes only this local copy, so the caller's range is left unchanged.
+            rangeVar = rangeVar.Resize[rows, columns];
+            rangeVar.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous; //put borders around everything
+        }
+
+
+        // public string to read profiles assigned
+        public string SetProfilesAssignedValue(byte assignedNum)
+        {
+            // Only the low four bits of assignedNum are read, one per profile. Higher bits are
+            // ignored.
+            byte i, numOfProfiles;
+            string profilesAssigned = "";
+            numOfProfiles = 0;
+            // The first pass only counts set bits, so the second pass knows when the last number
+            // is written and adds no trailing comma.
+            for (i = 0; i < 4; i++) //check the four bits of the number encoding profile(s)
+            {
+                if ((((assignedNum) >> i) & 0x1) == 1)
+                {
+                    numOfProfiles++;
+                }
+            }
+
+            //read down from 4 when bit = 1
+            if (numOfProfiles != 0)
+            {
+                // Profiles are listed from the highest bit down and numbered 1 to 4, so 0x05 (bits
+                // 0 and 2) gives "3,1" and 0x0F gives "4,3,2,1".
+                for (i = 4; i > 0; i--)
+                {
+                    if ((((assignedNum) >> (i - 1)) & 0x1) == 1)
+                    {
+                        profilesAssigned += i.ToString();
+                        numOfProfiles--;
+                        if (numOfProfiles != 0)
+                        {
+                            profilesAssigned += ",";
+                        }
+                    }
+
+                }
+            }
+            else //no profile assigned to this one
+            {
+                // A value with none of the low four bits set, including zero, gives "None" rather
+                // than an empty cell.
+                profilesAssigned = "None";
+            }
+            return profilesAssigned;
+        }
+
+    } // end data class
+
+
+
+    //subclasses for sensor, servo and limit controllers here
+
+    /// <summary>
+    /// description of Brivoro sensor data structure
+    /// </summary>
+    public class SensorData : DataOnExcel
+    {
+
+        /// <summary>
+        /// Only the two members NON_FSG_VERSION (English units) and FSG_VERSION (metric units) are
+        /// tested. Any other value makes the range and setpoint decoders leave their cell or result
+        /// at its default.
+        /// </summary>
+        public Constants units; //stores whether Eng or Met units...
+
+        /// <summary>
+        /// The Constants members act here as small numeric codes for sensor type. The same code
+        /// means something different depending on the sensor slot: code TRACK_SENSOR_GRP1 is
+        /// "Track" on sensors 1-2 but "Inlet" on sensor 3. sensorNum is zero-based (0-4). Any other
+        /// value writes nothing to the cell.
+        /// </summary>
+        private void SetSensorType(int sensorNum, Microsoft.Office.Interop.Excel.Range rangeVar)        {
+            
+            // Sensors 1 and 2 accept five type codes. Anything else is shown as "Error".
+            if (sensorNum == 0 || sensorNum == 1) //sensor 1 and 2
+            {
+                //switch statement for each sensor #####
+                switch (sensor_struct[sensorNum].sensor_type)
+                {
+                    case Constants.NON_FSG_VERSION: //unused
+                        rangeVar.set_Value(Type.Missing, "Unused");
+                        break;
+                    case Constants.FSG_VERSION: //water
+                        rangeVar.set_Value(Type.Missing, "Water");
+                        break;
+                    case Constants.SENSOR_DATA_ADRS: //steam
+                        rangeVar.set_Value(Type.Missing, "Steam");
+                        break;
+                    case Constants.TRACK_SENSOR_GRP1: //track
+                        rangeVar.set_Value(Type.Missing, "Track");
+                        break;
+                    case Constants.STANDBY_SENSOR_GRP1: //standby
+                        rangeVar.set_Value(Type.Missing, "Standby");
+                        break;
+                    default: //error m1
+                        rangeVar.set_Value(Type.Missing, "Error");
+                        break;
+
+                }
+            }
+            else if (sensorNum == 2) //sensor #3
+            {
+                //switch statement for each sensor #####
+                switch (sensor_struct[sensorNum].sensor_type)
+                {
+                    case Constants.NON_FSG_VERSION: //unused
+                        rangeVar.set_Value(Type.Missing, "Unused");
+                        break;
+                    case Constants.FSG_VERSION: //water
+                        rangeVar.set_Value(Type.Missing, "Water");
+                        break;
+                    case Constants.SENSOR_DATA_ADRS: //steam
+                        rangeVar.set_Value(Type.Missing, "Steam");
+                        break;
+                    case Constants.TRACK_SENSOR_GRP1: //track
+                        rangeVar.set_Value(Type.Missing, "Inlet");
+                        break;
+                    case Constants.STANDBY_SENSOR_GRP1: //standby
+                        rangeVar.set_Value(Type.Missing, "Outdoor");
+                        break;
+                    case Constants.MAX_SENSORS: //max
+                        rangeVar.set_Value(Type.Missing, "Stack");
+                        break;
+                    default: //error
+                        rangeVar.set_Value(Type.Missing, "Error");
+                        break;
+
+                }
+            } //end of sensor #3
+            else if (sensorNum == 3 || sensorNum == 4) //sensor #4 or #5
+            {
+                //switch statement for each sensor #####
+                switch (sensor_struct[sensorNum].sensor_type)
+                {
+                    case Constants.NON_FSG_VERSION: //unused
+                        rangeVar.set_Value(Type.Missing, "Unused");
+                        break;
+                    case Constants.FSG_VERSION: //water
+                        rangeVar.set_Value(Type.Missing, "Inlet");
+                        break;
+                    case Constants.SENSOR_DATA_ADRS: //steam
+                        rangeVar.set_Value(Type.Missing, "Flame");
+                        break;
+                    default: //error
+                        rangeVar.set_Value(Type.Missing, "Error");
+                        break;
+                }
+            } //end of sensors #4 and #5
+        } //end of method to decode sensor type
+
+        /// <summary>
+        /// The range cell depends on both units and sensor type. Pressure sensors use the pressure
+        /// tables, and temperature-type sensors use the temperature tables. sensor_type must
+        /// already be read for this slot before calling.
+        /// </summary>
+        private void SetSensorRange(int sensorNum, Microsoft.Office.Interop.Excel.Range rangeVar)
+        {
+
+            if (sensorNum == 0 || sensorNum == 1) //sensor 1 and 2
+            {
+                if (units == Constants.NON_FSG_VERSION) //on EngUnits
+                {
+                    // The pressure-type code is SENSOR_DATA_ADRS. Water and standby types are
+                    // treated as temperature sensors.
+                    if (sensor_struct[sensorNum].sensor_type == Constants.SENSOR_DATA_ADRS) //#### check if range is relevant
+                    {
+                        rangeVar.set_Value(Type.Missing, SetEngPresSensorRange(sensor_struct[sensorNum].sensor_range));
+                    }
+                    else if (sensor_struct[sensorNum].sensor_type == Constants.FSG_VERSION
+                            || sensor_struct[sensorNum].sensor_type == Constants.STANDBY_SENSOR_GRP1)
+                    {
+                        rangeVar.set_Value(Type.Missing, SetEngTempSensorRange(sensor_struct[sensorNum].sensor_range));
+                    }
+                    else
+                    {
+                        rangeVar.set_Value(Type.Missing, "Unused");
+                    }
+                }
+                else if (units == Constants.FSG_VERSION) //on metUnits
+                {
+                    if (sensor_struct[sensorNum].sensor_type == Constants.SENSOR_DATA_ADRS) //#### check if range is relevant
+                    {
+                        rangeVar.set_Value(Type.Missing, SetMetPresSensorRange(sensor_struct[sensorNum].sensor_range));
+                    }
+                    else if (sensor_struct[sensorNum].sensor_type == Constants.FSG_VERSION
+                            || sensor_struct[sensorNum].sensor_type == Constants.STANDBY_SENSOR_GRP1)
+                    {
+                        rangeVar.set_Value(Type.Missing, SetMetTempSensorRange(sensor_struct[sensorNum].sensor_range));
+                    }
+                    else
+                    {
+                        rangeVar.set_Value(Type.Missing, "Unused");
+                    }
+                }
+
+            }//end of sen1 & 2
+            else if (sensorNum == 2) //sensor 3
+            {
+                if (units == Constants.NON_FSG_VERSION) //on EngUnits
+                {
+                    if (sensor_struct[sensorNum].sensor_type == Constants.SENSOR_DATA_ADRS) //#### check if range is relevant
+                    {
+                        rangeVar.set_Value(Type.Missing, SetEngPresSensorRange(sensor_struct[sensorNum].sensor_range));
+                    }
+                    else if (sensor_struct[sensorNum].sensor_type == Constants.FSG_VERSION
+                        || (sensor_struct[sensorNum].sensor_type >= Constants.TRACK_SENSOR_GRP1
+                        && sensor_struct[sensorNum].sensor_type <= Constants.MAX_SENSORS))
+                    {
+                        rangeVar.set_Value(Type.Missing, SetEngTempSensorRange(sensor_struct[sensorNum].sensor_range));
+                    }
+                    else
+                    {
+                        rangeVar.set_Value(Type.Missing, "Unused");
+                    }
+                }
+                else if (units == Constants.FSG_VERSION) //on metUnits
+                {
+                    if (sensor_struct[sensorNum].sensor_type == Constants.SENSOR_DATA_ADRS) //#### check if range is relevant
+                    {
+                        rangeVar.set_Value(Type.Missing, SetMetPresSensorRange(sensor_struct[sensorNum].sensor_range));
+                    }
+                    else if (sensor_struct[sensorNum].sensor_type == Constants.FSG_VERSION
+                        || (sensor_struct[sensorNum].sensor_type >= Constants.TRACK_SENSOR_GRP1
+                        && sensor_struct[sensorNum].sensor_type <= Constants.MAX_SENSORS))
+                    {
+                        rangeVar.set_Value(Type.Missing, SetMetTempSensorRange(sensor_struct[sensorNum].sensor_range));
+                    }
+                    else
+                    {
+                        rangeVar.set_Value(Type.Missing, "Unused");
+                    }
+                }
+            }//end of sen3
+            else if (sensorNum == 3 || sensorNum == 4) //sensor 4 & 5
+            {
+                // Sensors 4 and 5 always use the inlet-temperature table, whatever their type
+                // code.
+                if (units == Constants.NON_FSG_VERSION) //on EngUnits
+                {
+                    rangeVar.set_Value(Type.Missing, SetEngInletTempSensorRange(sensor_struct[sensorNum].sensor_range));
+                }
+                else if (units == Constants.FSG_VERSION) //on metUnits
+                {
+                    rangeVar.set_Value(Type.Missing, SetMetInletTempSensorRange(sensor_struct[sensorNum].sensor_range));
+                }
+            }//end of sens4 & 5
+
+        } //end of method to decode sensor range
+
+        //decoding methods
+        private String SetEngPresSensorRange(Constants rng)
+        {
+            string value;
+            switch (rng)
+            {
+                case Constants.NON_FSG_VERSION: //unused
+                    value = "Unused";
+                    break;
+                case Constants.FSG_VERSION: //15psi
+                    value = "15psi";
+                    break;
+                case Constants.SENSOR_DATA_ADRS: //30psi
+                    value = "30psi";
+                    break;
+                case Constants.TRACK_SENSOR_GRP1:
+                    value = "200psi";
+                    break;
+                case Constants.STANDBY_SENSOR_GRP1:
+                    value = "300psi";
+                    break;
+                case Constants.MAX_SENSORS:
+                    value = "25psi";
+                    break;
+                default:
+                    value = "Error";
+                    break;
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// These are the metric equivalents of the psi table, code for code: 15psi is about 1030mB
+        /// and 200psi is about 13.8B.
+        /// </summary>
+        private String SetMetPresSensorRange(Constants rng)
+        {
+            string value;
+
+            switch (rng)
+            {
+                case Constants.NON_FSG_VERSION: //unused
+                    value = "Unused";
+                    break;
+                case Constants.FSG_VERSION: //15psi = 1030mB
+                    value = "1030mB";
+                    break;
+                case Constants.SENSOR_DATA_ADRS: //30psi = 2070mB
+                    value = "2070mB";
+                    break;
+                case Constants.TRACK_SENSOR_GRP1:
+                    value = "13.8B";
+                    break;
+                case Constants.STANDBY_SENSOR_GRP1:
+                    value = "20.7B";
+                    break;
+                case Constants.MAX_SENSORS:
+                    value = "1720mB";
+                    break;
+                default:
+                    value = "Error";
+                    break;
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// The temperature range codes give span labels. Codes above SENSOR_DATA_ADRS are not valid
+        /// here and give "Error".
+        /// </summary>
+        private String SetEngTempSensorRange(Constants rng)
+        {
+            string value;
+            switch (rng)
+            {
+                case Constants.NON_FSG_VERSION: //unused
+                    value = "Unused";
+                    break;
+                case Constants.FSG_VERSION:
+                    value = "32-350F";
+                    break;
+                case Constants.SENSOR_DATA_ADRS:
+                    value = "32-752F";
+                    break;
+                default:
+                    value = "Error";
+                    break;
+            }
+            return value;
+        }
+
+        private String SetMetTempSensorRange(Constants rng)
+        {
+            string value;
+            switch (rng)
+            {
+                case Constants.NON_FSG_VERSION: //unused
+                    value = "Unused";
+                    break;
+                case Constants.FSG_VERSION:
+                    value = "0-176C";
+                    break;
+                case Constants.SENSOR_DATA_ADRS://conversion ok
+                    value = "0-400C";
+                    break;
+                default:
+                    value = "Error";
+                    break;
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// The inlet table gives a single limit value, not a span, and accepts one more code
+        /// (TRACK_SENSOR_GRP1) than the general temperature table.
+        /// </summary>
+        private String SetEngInletTempSensorRange(Constants rng)
+        {
+            string value;
+            switch (rng)
+            {
+                case Constants.NON_FSG_VERSION: //unused
+                    value = "Unused";
+                    break;
+                case Constants.FSG_VERSION://32to350F
+                    value = "300F";
+                    break;
+                case Constants.SENSOR_DATA_ADRS://32to752F
+                    value = "140F";
+                    break;
+                case Constants.TRACK_SENSOR_GRP1:
+                    value = "350F";
+                    break;
+                default:
+                    value = "Error";
+                    break;
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// These are the Celsius equivalents of the Fahrenheit inlet table, e.g. 300F is about 149C
+        /// and 140F is 60C.
+        /// </summary>
+        private String SetMetInletTempSensorRange(Constants rng)
+        {
+            string value;
+            switch (rng)
+            {
+                case Constants.NON_FSG_VERSION: //unused
+                    value = "Unused";
+                    break;
+                case Constants.FSG_VERSION://0to176C
+                    value = "149C";
+                    break;
+                case Constants.SENSOR_DATA_ADRS://0to400C
+                    value = "60C";
+                    break;
+                case Constants.TRACK_SENSOR_GRP1://up to Track (350F) conversion
+                    value = "176C";
+                    break;
+                default:
+                    value = "Error";
+                    break;
+            }
+            return value;
+        } //end of decode sensor range
+
+        //arrays of sensor components
+        public Sensor_Struct_Type[] sensor_struct = new Sensor_Struct_Type[5];
+
+
+        //labels to enable nice generic printing procedure to excel
+        public object[] sensor_items = new object[]{
+            "Units", 
+            "SENSOR 1:", 
+            "Type", 
+            "Range", 
+            "SENSOR 2:", 
+            "Type", 
+            "Range",
+            "SENSOR 3:", 
+            "Type",
+            "Range", 
+            "SENSOR 4:", 
+            "Type", 
+            "Range", 
+            "SENSOR 5:", 
+            "Type", 
+            "Range", 
+            "",
+            "SETPOINT 1 SETUP:",
+            "Sensor Used",
+            "Limit Type",
+            "Setpoint",
+            "Cut In",
+            "Cut Out",
+            "P-Band",
+            "High Marginal",
+            "High Limit",
+            "Integral",
+            "Derivative",
+            "SETPOINT 2 SETUP:",
+            "Sensor Used",
+            "Limit Type",
+            "Setpoint",
+            "Cut In",
+            "Cut Out",
+            "P-Band",
+            "High Marginal",
+            "High Limit",
+            "Integral",
+            "Derivative",
+            "SETPOINT 3 SETUP:",
+            "Sensor Used",
+            "Limit Type",
+            "Setpoint",
+            "Cut In",
+            "Cut Out",
+            "P-Band",
+            "High Marginal",
+            "High Limit",
+            "Integral",
+            "Derivative"
+        }; //end of listing of items
+
+        /// <summary>
+        /// sensor_num is one-based as stored in the setpoint record: 0 means no sensor, and 1-3
+        /// index sensor_struct[sensor_num - 1]. Values above 3 and unmatched types return the
+        /// initial "error". The setpoint's units come from the sensor it is tied to, so
+        /// sensor_struct must be filled before setpoints are decoded.
+        /// </summary>
+        private string SetptDataBasedOnSensor(short setptItem, byte sensor_num)
+        {
+            //switch on sensor_num, then sensor_array[sensor_num - 1]
+            string value = "error";
+            if (sensor_num == 0) //no sensor selected
+            {
+                value = "N/A";
+            }
+            else if (sensor_num == 1 || sensor_num == 2) // then units depend on sensor
+            {
+                if (units == Constants.NON_FSG_VERSION) // #on EngUnits
+                {
+                    //need to convert to US
+                    if (sensor_struct[sensor_num - 1].sensor_type == Constants.SENSOR_DATA_ADRS)
+                    {
+                        value = SetEngPresValueMsg(setptItem, sensor_num);
+                    }
+                    else if (sensor_struct[sensor_num - 1].sensor_type == Constants.FSG_VERSION ||
+                        sensor_struct[sensor_num - 1].sensor_type == Constants.STANDBY_SENSOR_GRP1)
+                    {
+                        value = SetEngTempValueMsg(setptItem);
+                    }
+                    else
+                    {
+                        value = "error";
+                    }
+                }
+                else if (units == Constants.FSG_VERSION) //##on MetUnits
+                {
+                    if (sensor_struct[sensor_num - 1].sensor_type == Constants.SENSOR_DATA_ADRS)
+                    {
+                        value = SetMetPresValueMsg(setptItem, sensor_num);
+                    }
+                    else if (sensor_struct[sensor_num - 1].sensor_type == Constants.FSG_VERSION ||
+                        sensor_struct[sensor_num - 1].sensor_type == Constants.STANDBY_SENSOR_GRP1)
+                    {
+                        value = SetMetTempValueMsg(setptItem);
+                    }
+                    else
+                    {
+                        value = "error";
+                    }
+                }
+            } //end of sens 1 and 2
+            else if (sensor_num == 3)
+            {
+                // Type codes not listed for sensor 3 fall to default and keep "error".
+                switch (sensor_struct[sensor_num - 1].sensor_type)
+                {
+                    case Constants.SENSOR_DATA_ADRS:
+                        if (units == Constants.NON_FSG_VERSION)//on EngUnits
+                        {
+                            value = SetEngPresValueMsg(setptItem, sensor_num);
+                        }
+                        else if (units == Constants.FSG_VERSION)
+                        {
+                            value = SetEngPresValueMsg(setptItem, sensor_num);
+                        }
+                        break;
+                    case Constants.FSG_VERSION:
+
+                    case Constants.TRACK_SENSOR_GRP1:
+                    case Constants.STANDBY_SENSOR_GRP1:
+                    case Constants.MAX_SENSORS:
+                        if (units == Constants.NON_FSG_VERSION)//on EngUnits
+                        {
+                            value = SetEngPresValueMsg(setptItem, sensor_num);
+                        }
+                        else if (units == Constants.FSG_VERSION)
+                        {
+                            value = SetEngPresValueMsg(setptItem, sensor_num);
+                        }
+                        break;
+                    default:
+                        break;
+                }
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Scaling depends on the sensor's range code. Low ranges (15, 30, 25 psi) are stored in
+        /// tenths, so 153 gives "15.3 psi". High ranges (200, 300 psi) are stored in whole psi, so
+        /// 153 gives "153 psi".
+        /// </summary>
+        private string SetEngPresValueMsg(short setptItem, byte sensor_num)
+        {
+            string value;
+            //check what sensor setpt is on for units
+            switch (sensor_struct[sensor_num - 1].sensor_range)
+            {
+                //on 15psi, 30psi & 25 psi
+                case Constants.FSG_VERSION:
+                case Constants.SENSOR_DATA_ADRS:
+                case Constants.MAX_SENSORS:
+                    value = ((float)setptItem / 10).ToString() + " psi";
+                    break;
+                //on 200psi & 300psi
+                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.STANDBY_SENSOR_GRP1:
+                    value = (setptItem).ToString() + " psi";
+                    break;
+                default:
+                    value = "error";
+                    break;
+            }//end of switch
+            return value;
+        } //end of eng pres decoding
+
+
+        /// <summary>
+        /// Temperatures are stored unscaled, so 180 gives "180 ºF".
+        /// </summary>
+        private string SetEngTempValueMsg(short setptItem)
+        {
+            string value;
+            value = (setptItem).ToString() + " ºF";
+            return value;
+        } //end of eng temp decoding
+
+        private string SetMetTempValueMsg(short setptItem)
+        {
+            string value;
+            value = (setptItem).ToString() + " ºC";
+            return value;
+        } //end of met temp decoding
+
+        /// <summary>
+        /// For low ranges the stored value is whole millibar, so 1030 gives "1030 mB". For high
+        /// ranges it is hundredths of a bar, so 1380 gives "13.8 B".
+        /// </summary>
+        private string SetMetPresValueMsg(short setptItem, byte sensor_num)
+        {
+            string value;
+            //check what sensor setpt is on for units
+            switch (sensor_struct[sensor_num - 1].sensor_range)
+            {
+                //on 15psi, 30psi & 25 psi
+                case Constants.FSG_VERSION:
+                case Constants.SENSOR_DATA_ADRS:
+                case Constants.MAX_SENSORS:
+                    value = (setptItem).ToString() + " mB";
+                    break;
+                //on 200psi & 300psi
+                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.STANDBY_SENSOR_GRP1:
+                    value = ((float)setptItem / 100).ToString() + " B";
+                    break;
+                default:
+                    value = "error";
+                    break;
+            }//end of switch
+            return value;
+        } //end of met pres decoding
+
+
+        /// <summary>
+        /// This is a single shared buffer. Each ReadSetptData call overwrites it, so one setpoint
+        /// must be written out before the next is read.
+        /// </summary>
+        public Setpoint_Struct_Type setptData; //hold setpoint data
+
+        //method to read setpoint data in a consistent manner for all 3 setpoints
+        private void ReadSetptData(BinaryReader rdr)
+        {
+            // The read order must match the byte layout of the file record: four single bytes,
+            // then six 16-bit little-endian fields, 16 bytes in all. Reordering or changing a
+            // width shifts every later field in the stream.
+            setptData.sensor_used = rdr.ReadByte();
+            setptData.limit_type = rdr.ReadByte();
+            setptData.integral = rdr.ReadByte();
+            setptData.derivative = rdr.ReadByte();
+            setptData.set_point = rdr.ReadUInt16();
+            // Cut-in is the only signed field, so it can hold values below zero while its
+            // neighbours cannot.
+            setptData.cut_in = rdr.ReadInt16();
+            setptData.cut_out = rdr.ReadUInt16();
+            setptData.mod_range = rdr.ReadUInt16();
+            setptData.high_marginal = rdr.ReadUInt16();
+            setptData.high_limit = rdr.ReadUInt16();
+        }
+
+
+        //labels to enable nice generic printing procedure to excel
+        public object[] thermalShockItems = new object[]{
+            "Method Type",
+            "Sensor Used",
+            "Thermal Start",
+            "Thermal Exit",
+            "Min Low Fire",
+            "Timed Override"
+        }; //end of listing of items
+
+        //labels to enable nice generic printing procedure to excel
+        public object[] setbackItems = new object[]{
+            "Sensor Used",
+            "Limit Type",
+            "Integral",
+            "Derivative",
+            "Override Hours",
+            "Setback Sun",
+            "Setback Mon",
+            "Setback Tue",
+            "Setback Wed",
+            "Setback Thu",
+            "Setback Fri",
+            "Setback Sat",
+            "Begin Setback",
+            "End Setback",
+            "Setback Setpoint",
+            "Cut-In",
+            "Cut-Out",
+            "P-Band"
+        }; //end of listing of items
+
+    } //end of sensor class
+
+    /// <summary>
+    /// subclass for servos and VFDs connected 
+    /// </summary>
+    public class ServoData : DataOnExcel
+    {
+        //module for servo
+        public byte GetNumOfServos(uint foundWord)
+        {
+            // Bits 1 through 10 are counted, and bit 0 is not part of the count. For example,
+            // 0x0006 (bits 1 and 2) gives 2 servos.
+            byte i;
+            byte numOfServos = 0;
+            for (i = 1; i <= 10; i++) //check rightmost 10 bits of word
+            {
+                if (((foundWord) >> i & 0x0001) == 1) //zero no servos installed
+                {
+                    numOfServos++;
+                }
+            }
+            return numOfServos;
+        }
+
+        //public string method to read servo name
+        public string GetServoName(byte servoName)
+        {
+            // The byte casts let the same Constants members serve as servo name codes. Each case
+            // value must be distinct, or the switch will not compile.
+            string value;
+            switch (servoName)
+            {
+                case (byte)Constants.NON_FSG_VERSION: //unused
+                    value = "Unused";
+                    break;
+                case (byte)Constants.FSG_VERSION: 
+                    value = "Fu1";
+                    break;
+                case (byte)Constants.SENSOR_DATA_ADRS: 
+                    value = "Fu2";
+                    break;
+                case (byte)Constants.TRACK_SENSOR_GRP1: 
+                    value = "Gas";
+                    break;
+                case (byte)Constants.STANDBY_SENSOR_GRP1: 
+                    value = "Oil";
+                    break;
+                case (byte)Constants.MAX_SENSORS: 
+                    value = "Cup";
+                    break;
+                //funky types
+                case (byte)Constants.PUM:
+                    value = "Pum";
+                    break;
+                case (byte)Constants.WAS:
+                    value = "Was";
+                    break;
+                case (byte)Constants.PRI:
+                    value = "Pri";
+                    break;
+                case (byte)Constants.FGR:
+                    value = "Fgr";
+                    break;
+                case (byte)Constants.AIR:
+                    value = "Air";
+                    break;
+                case (byte)Constants.FAN:
+                    value = "Fan";
+                    break;
+                case (byte)Constants.SEC_AIR:
+                    value = "Sec";
+                    break;
+                case (byte)Constants.SLE:
+                    value = "Sle";
+                    break;
+
+
+                default:
+                    value = "Error";
+                    break;
+            }//end of switch
+            return value;
+
+        }//end of method to decode servo name
+      
+        /// <summary>
+        /// There is one entry per servo position, matching the ten SERVO blocks in servo_items and
+        /// the ten bits counted in GetNumOfServos.
+        /// </summary>
+        public Servo_Struct_Type[] servoStruct = new Servo_Struct_Type[10];
+        /// <summary>
+        /// There are two entries, matching the VFD 1 and VFD 2 blocks of vfdSetupItems.
+        /// </summary>
+        public byte[] vfdNames = new byte[2];
+
+        //labels to enable nice generic printing procedure to excel
+        public object[] servo_items = new object[]{
+            "Servo Speed",
+            "Servos Installed",
+            "SERVO 1:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 2:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 3:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 4:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 5:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 6:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 7:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 8:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 9:",
+            "Name", 
+            "Assignment", 
+            "Direction",
+            "SERVO 10:",
+            "Name", 
+            "Assignment", 
+            "Direction"
+        }; //end of servo items
+
+        //labels for vfd setup##
+        public object[] vfdSetupItems = new object[]{
+            "VFD 1:", 
+            "Name", 
+            "Assignment", 
+            "Display Format",
+            "Run Mode",
+            "Tolerance",
+            "Accel/Decel",
+            "Stop Time",
+            "Encoder Counts",
+            "Gain",
+            "Integral",
+            "VFD 2:", 
+            "Name", 
+            "Assignment", 
+            "Display Format",
+            "Run Mode",
+            "Tolerance",
+            "Accel/Decel",
+            "Stop Time",
+            "Encoder Counts",
+            "Gain",
+            "Integral"
+        }; //end of vfdSetupItems
+
+    } //end of ServoData class
+} //end of namespace

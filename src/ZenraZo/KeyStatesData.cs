@@ -1,0 +1,13 @@
+using Microsoft.Office.Interop.Excel;
+
+namespace ZenraZo
+{
+    /// <summary>
+    /// Row labels for the key states group, in the order the rows appear.
+    /// </summary>
+    public class KeyStatesData : DataOnExcel
+    {
+        public object[] keyStatesItems = {"Manual Modulation Rate", "Burner On Key State", "Lead Lag Key State",
+                                              "Low Fire Key State", "Auto Man Key State"};
+    }
+}
