@@ -1,3 +1,6 @@
+using System.IO;
+using Microsoft.Office.Interop.Excel;
+
 namespace ZenraZo
 {
     /// <summary>
@@ -6,5 +9,10 @@ namespace ZenraZo
     public class CommData : DataOnExcel
     {
         public object[] commItems = {"Baud Rate", "Unit Address"};
+
+        public Range DisplayCommData(BinaryReader rdr, Range rangeVar)
+        {
+            return DisplayByteValues(rdr, rangeVar, "Communications", commItems);
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using Microsoft.Office.Interop.Excel;
 
 namespace ZenraZo
 {
@@ -35,6 +37,56 @@ namespace ZenraZo
         /// Extra rows shown for an input whose use decodes to "Generic".
         /// </summary>
         public object[] fsgGenericItems = { "State", "Input State", "Goto" };
+
+        /// <summary>
+        /// Inputs 11 to 15, kept so that their Generic groups can be shown.
+        /// </summary>
+        public Digital_Input_Struct_Type[] fsgDiStruct = new Digital_Input_Struct_Type[(int)Constants.MAX_FSG_DIGITAL_INPUTS];
+
+        public Range DisplayDIData(BinaryReader rdr, Range rangeVar)
+        {
+            return DisplayInputs(rdr, rangeVar, "Digital Inputs", diItems, new Digital_Input_Struct_Type[(int)Constants.MAX_DIGITAL_INPUTS]);
+        }
+
+        /// <summary>
+        /// Shows inputs 11 to 15, then reads the generic settings of all five inputs and shows
+        /// them as a group of its own for each input whose use is Generic.
+        /// </summary>
+        public Range DisplayFsgDIData(BinaryReader rdr, Range rangeVar)
+        {
+            rangeVar = DisplayInputs(rdr, rangeVar, "FSG Digital Inputs", fsgDiItems, fsgDiStruct);
+            for (int i = 0; i < fsgDiStruct.Length; i++)
+            {
+                byte state = rdr.ReadByte();
+                byte inputState = rdr.ReadByte();
+                byte action = rdr.ReadByte();
+                if ((Constants)fsgDiStruct[i].di_use == Constants.GENERIC)
+                {
+                    Range valueRange = DisplayHeadersAndNames(rangeVar, (string)fsgDiItems[4 * i], fsgGenericItems);
+                    valueRange.set_Value(Type.Missing, GetGenericState(state));
+                    valueRange[1, 0].set_Value(Type.Missing, inputState);
+                    valueRange[2, 0].set_Value(Type.Missing, GetGenericAction(action));
+                    rangeVar = EndGroup(rangeVar, fsgGenericItems.Length);
+                }
+            }
+            return rangeVar;
+        }
+
+        // each input is a heading row, then its use, assignment and action rows
+        private Range DisplayInputs(BinaryReader rdr, Range rangeVar, string heading, object[] items, Digital_Input_Struct_Type[] inputs)
+        {
+            Range valueRange = DisplayHeadersAndNames(rangeVar, heading, items);
+            for (int i = 0; i < inputs.Length; i++)
+            {
+                inputs[i].di_use = rdr.ReadByte();
+                inputs[i].profiles_assigned = rdr.ReadByte();
+                inputs[i].action = rdr.ReadByte();
+                valueRange[4 * i + 1, 0].set_Value(Type.Missing, GetDIName(inputs[i].di_use));
+                valueRange[4 * i + 2, 0].set_Value(Type.Missing, SetProfilesAssignedValue(inputs[i].profiles_assigned));
+                valueRange[4 * i + 3, 0].set_Value(Type.Missing, inputs[i].action);
+            }
+            return EndGroup(rangeVar, items.Length);
+        }
 
         /// <summary>
         /// Maps a stored use code to its display name. The code is cast to Constants, so each case

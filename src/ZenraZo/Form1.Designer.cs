@@ -153,7 +153,7 @@ namespace ZenraZo
                     
                     //peek at revision & FSG file type
                     fileRevision = reader.ReadByte(); //bit 7 = 1 indicates FSG file; bit 6 reserved; bits 0-5 code revision level 
-                    fsgFile = ((uint)fileRevision >> 6); //hold bit 7
+                    fsgFile = ((uint)fileRevision >> 7); //hold bit 7
                     fileRevision = ((uint)fileRevision & 0x3F); //clear bits 6&7
 
                     //now create xls file after reading in the rest of the data

@@ -10,6 +10,89 @@ namespace ZenraZo
     public partial class Form1 : Form
     {
         //include data class declarations here for reading revision of read file
+        SensorData sensorData = new SensorData();
+        ServoData servoData = new ServoData();
+        ProfileSetupData profileSetupData = new ProfileSetupData();
+        DIData diData = new DIData();
+        UOData uoData = new UOData();
+        AnalogOutData analogOutData = new AnalogOutData();
+        O2Data o2Data = new O2Data();
+        SequencingData sequencingData = new SequencingData();
+        CommData commData = new CommData();
+        KeysSetupData keysSetupData = new KeysSetupData();
+        KeyStatesData keyStatesData = new KeyStatesData();
+        PCodeData pCodeData = new PCodeData();
+        FSGData fsgData = new FSGData();
+
+        /// <summary>
+        /// Shows every settings group on the first sheet, "Parameters", one blank row between
+        /// groups; with profiles, the four profile records follow on sheets of their own.
+        /// </summary>
+        public void DisplayAllData(BinaryReader rdr, Microsoft.Office.Interop.Excel.Sheets oSheets, Constants withProfiles)
+        {
+            Microsoft.Office.Interop.Excel._Worksheet oSheet = (Microsoft.Office.Interop.Excel._Worksheet)oSheets[1];
+            oSheet.Name = "Parameters";
+            Microsoft.Office.Interop.Excel.Range rangeVar = oSheet["A1", Type.Missing];
+
+            rangeVar = sensorData.DisplaySensorData(rdr, rangeVar);
+            rangeVar = sensorData.DisplayThermalShockData(rdr, rangeVar);
+            rangeVar = sensorData.DisplaySetbackData(rdr, rangeVar);
+            rdr.BaseStream.Position = (int)Constants.SERVO_DATA_ADRS - 1; //addresses are single indexed
+            rangeVar = servoData.DisplayServoData(rdr, rangeVar);
+            rdr.BaseStream.Position = (int)Constants.SERVO_DATA_ADRS + (int)Constants.SERVO_DATA_LENGTH - 1;
+            rangeVar = servoData.DisplayVFDData(rdr, rangeVar);
+            rangeVar = profileSetupData.DisplayProfileSetupData(rdr, rangeVar, get_Filerev());
+            rangeVar = diData.DisplayDIData(rdr, rangeVar);
+            rangeVar = uoData.DisplayUOData(rdr, rangeVar);
+            rangeVar = analogOutData.DisplayAnalogOutData(rdr, rangeVar);
+            rangeVar = o2Data.DisplayO2Data(rdr, rangeVar);
+            rangeVar = sequencingData.DisplaySequencingData(rdr, rangeVar, get_Filerev());
+            rangeVar = commData.DisplayCommData(rdr, rangeVar);
+            rangeVar = keysSetupData.DisplayKeysSetupData(rdr, rangeVar);
+            rangeVar = keyStatesData.DisplayKeyStatesData(rdr, rangeVar);
+            pCodeData.DisplayPCodeData(rdr, rangeVar);
+            if (fsgFile == 1)
+            {
+                rangeVar = diData.DisplayFsgDIData(rdr, rangeVar[pCodeData.pcode_items.Length + 2, 0]);
+                rangeVar = fsgData.DisplayFSGData(rdr, rangeVar);
+                fsgData.DisplayValveProvingData(rdr, rangeVar);
+            }
+            sensorData.AutoFormatSheet(oSheet);
+
+            if (withProfiles == Constants.WITH_PROFILES)
+            {
+                for (int i = 1; i <= (int)Constants.MAX_PROFILES; i++)
+                {
+                    oSheet = (Microsoft.Office.Interop.Excel._Worksheet)oSheets.Add(Type.Missing, oSheet, Type.Missing, Type.Missing);
+                    DisplayProfileSheet(rdr, oSheet, "Profile " + i);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the four profile records, the first on the workbook's first sheet.
+        /// </summary>
+        public void DisplayAllProfiles(BinaryReader rdr, Microsoft.Office.Interop.Excel.Sheets oSheets)
+        {
+            Microsoft.Office.Interop.Excel._Worksheet oSheet = (Microsoft.Office.Interop.Excel._Worksheet)oSheets[1];
+            DisplayProfileSheet(rdr, oSheet, "Profile 1");
+            for (int i = 2; i <= (int)Constants.MAX_PROFILES; i++)
+            {
+                oSheet = (Microsoft.Office.Interop.Excel._Worksheet)oSheets.Add(Type.Missing, oSheet, Type.Missing, Type.Missing);
+                DisplayProfileSheet(rdr, oSheet, "Profile " + i);
+            }
+        }
+
+        public void DisplaySingleProfile(BinaryReader rdr, Microsoft.Office.Interop.Excel.Sheets oSheets)
+        {
+            DisplayProfileSheet(rdr, (Microsoft.Office.Interop.Excel._Worksheet)oSheets[1], "Profile");
+        }
+
+        private void DisplayProfileSheet(BinaryReader rdr, Microsoft.Office.Interop.Excel._Worksheet oSheet, string name)
+        {
+            oSheet.Name = name;
+            profileSetupData.DisplayProfileData(rdr, oSheet["A1", Type.Missing], servoData);
+        }
     } // end of Form1
 
     /// <summary>
@@ -28,12 +111,51 @@ namespace ZenraZo
             sheet.Columns.IndentLevel = 1; //make look nice
         }
 
+        /// <summary>
+        /// Writes the heading in bold in rangeVar's cell and each item in the cells below it.
+        /// Returns the cell right of the first item, where the values start.
+        /// </summary>
+        public Microsoft.Office.Interop.Excel.Range DisplayHeadersAndNames(Microsoft.Office.Interop.Excel.Range rangeVar, string heading, object[] items)
+        {
+            rangeVar.set_Value(Type.Missing, heading);
+            rangeVar.Font.Bold = true;
+            for (int i = 0; i < items.Length; i++)
+            {
+                rangeVar[i + 1, 0].set_Value(Type.Missing, items[i]);
+            }
+            return rangeVar[1, 1];
+        }
+
+        /// <summary>
+        /// Shows a group of one-byte fields that have no decoder, one per item, and returns the
+        /// cell of the next group's heading.
+        /// </summary>
+        public Microsoft.Office.Interop.Excel.Range DisplayByteValues(BinaryReader rdr, Microsoft.Office.Interop.Excel.Range rangeVar, string heading, object[] items)
+        {
+            Microsoft.Office.Interop.Excel.Range valueRange = DisplayHeadersAndNames(rangeVar, heading, items);
+            for (int i = 0; i < items.Length; i++)
+            {
+                valueRange[i, 0].set_Value(Type.Missing, rdr.ReadByte());
+            }
+            return EndGroup(rangeVar, items.Length);
+        }
+
+        /// <summary>
+        /// Borders a group from its heading over its rows and 2 columns. Returns the cell of the
+        /// next group's heading, one blank row below the group's last row.
+        /// </summary>
+        public Microsoft.Office.Interop.Excel.Range EndGroup(Microsoft.Office.Interop.Excel.Range headingRange, int rows)
+        {
+            AutoFormatRange(headingRange, rows + 1, 2);
+            return headingRange[rows + 2, 0];
+        }
+
         public void AutoFormatRange(Microsoft.Office.Interop.Excel.Range rangeVar, object rows, object columns)
         {
             // Resize keeps the top-left cell of rangeVar and grows the block to rows by columns,
             // so a 1x1 start with (16, 2) borders a 16-row, 2-column block. Reassigning the
             // parameter changes only this local copy, so the caller's range is left unchanged.
-            rangeVar = rangeVar.Resize[rows, columns];
+            rangeVar = rangeVar.get_Resize(rows, columns);
             rangeVar.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous; //put borders around everything
         }
 
@@ -575,7 +697,7 @@ namespace ZenraZo
                         }
                         else if (units == Constants.FSG_VERSION)
                         {
-                            value = SetEngPresValueMsg(setptItem, sensor_num);
+                            value = SetMetPresValueMsg(setptItem, sensor_num);
                         }
                         break;
                     case Constants.FSG_VERSION:
@@ -585,11 +707,11 @@ namespace ZenraZo
                     case Constants.MAX_SENSORS:
                         if (units == Constants.NON_FSG_VERSION)//on EngUnits
                         {
-                            value = SetEngPresValueMsg(setptItem, sensor_num);
+                            value = SetEngTempValueMsg(setptItem);
                         }
                         else if (units == Constants.FSG_VERSION)
                         {
-                            value = SetEngPresValueMsg(setptItem, sensor_num);
+                            value = SetMetTempValueMsg(setptItem);
                         }
                         break;
                     default:
@@ -699,6 +821,61 @@ namespace ZenraZo
             setptData.mod_range = rdr.ReadUInt16();
             setptData.high_marginal = rdr.ReadUInt16();
             setptData.high_limit = rdr.ReadUInt16();
+        }
+
+        /// <summary>
+        /// Reads the units, the five sensors and the three setpoint records, and returns the cell
+        /// of the next group's heading.
+        /// </summary>
+        public Microsoft.Office.Interop.Excel.Range DisplaySensorData(BinaryReader rdr, Microsoft.Office.Interop.Excel.Range rangeVar)
+        {
+            Microsoft.Office.Interop.Excel.Range valueRange = DisplayHeadersAndNames(rangeVar, "Sensor Setup", sensor_items);
+            units = (Constants)rdr.ReadByte();
+            valueRange.set_Value(Type.Missing, (int)units);
+
+            // each sensor is a heading row, then its type and range rows
+            for (int i = 0; i < sensor_struct.Length; i++)
+            {
+                sensor_struct[i].sensor_type = (Constants)rdr.ReadByte();
+                sensor_struct[i].sensor_range = (Constants)rdr.ReadByte();
+                SetSensorType(i, valueRange[3 * i + 2, 0]);
+                SetSensorRange(i, valueRange[3 * i + 3, 0]);
+            }
+
+            // the 3 setpoints follow the units, the sensors' rows and the blank row; each is a
+            // heading row, then its 10 rows in label order
+            for (int i = 0; i < 3; i++)
+            {
+                ReadSetptData(rdr);
+                Microsoft.Office.Interop.Excel.Range setptRange = valueRange[3 * sensor_struct.Length + 3 + 11 * i, 0];
+                object[] values = {
+                    setptData.sensor_used,
+                    setptData.limit_type,
+                    SetptDataBasedOnSensor((short)setptData.set_point, setptData.sensor_used),
+                    SetptDataBasedOnSensor(setptData.cut_in, setptData.sensor_used),
+                    SetptDataBasedOnSensor((short)setptData.cut_out, setptData.sensor_used),
+                    SetptDataBasedOnSensor((short)setptData.mod_range, setptData.sensor_used),
+                    SetptDataBasedOnSensor((short)setptData.high_marginal, setptData.sensor_used),
+                    SetptDataBasedOnSensor((short)setptData.high_limit, setptData.sensor_used),
+                    setptData.integral,
+                    setptData.derivative
+                };
+                for (int j = 0; j < values.Length; j++)
+                {
+                    setptRange[j, 0].set_Value(Type.Missing, values[j]);
+                }
+            }
+            return EndGroup(rangeVar, sensor_items.Length);
+        }
+
+        public Microsoft.Office.Interop.Excel.Range DisplayThermalShockData(BinaryReader rdr, Microsoft.Office.Interop.Excel.Range rangeVar)
+        {
+            return DisplayByteValues(rdr, rangeVar, "Thermal Shock", thermalShockItems);
+        }
+
+        public Microsoft.Office.Interop.Excel.Range DisplaySetbackData(BinaryReader rdr, Microsoft.Office.Interop.Excel.Range rangeVar)
+        {
+            return DisplayByteValues(rdr, rangeVar, "Setback", setbackItems);
         }
 
 
@@ -828,6 +1005,53 @@ namespace ZenraZo
         /// There are two entries, matching the VFD 1 and VFD 2 blocks of vfdSetupItems.
         /// </summary>
         public byte[] vfdNames = new byte[2];
+
+        /// <summary>
+        /// Reads the servo block up to the two VFD names, which are kept for the VFD group, and
+        /// returns the cell of the next group's heading.
+        /// </summary>
+        public Microsoft.Office.Interop.Excel.Range DisplayServoData(BinaryReader rdr, Microsoft.Office.Interop.Excel.Range rangeVar)
+        {
+            Microsoft.Office.Interop.Excel.Range valueRange = DisplayHeadersAndNames(rangeVar, "Servo Setup", servo_items);
+            valueRange.set_Value(Type.Missing, rdr.ReadByte()); //servo speed
+            valueRange[1, 0].set_Value(Type.Missing, GetNumOfServos(rdr.ReadUInt16()));
+
+            // each servo is a heading row, then its name, assignment and direction rows
+            for (int i = 0; i < servoStruct.Length; i++)
+            {
+                servoStruct[i].servo_name = rdr.ReadByte();
+                servoStruct[i].profiles_assigned = rdr.ReadByte();
+                servoStruct[i].direction = rdr.ReadByte();
+                valueRange[4 * i + 3, 0].set_Value(Type.Missing, GetServoName(servoStruct[i].servo_name));
+                valueRange[4 * i + 4, 0].set_Value(Type.Missing, SetProfilesAssignedValue(servoStruct[i].profiles_assigned));
+                valueRange[4 * i + 5, 0].set_Value(Type.Missing, servoStruct[i].direction);
+            }
+            for (int i = 0; i < vfdNames.Length; i++)
+            {
+                vfdNames[i] = rdr.ReadByte();
+            }
+            return EndGroup(rangeVar, servo_items.Length);
+        }
+
+        /// <summary>
+        /// Each VFD's name comes from vfdNames, read with the servo block; its other rows are read
+        /// here.
+        /// </summary>
+        public Microsoft.Office.Interop.Excel.Range DisplayVFDData(BinaryReader rdr, Microsoft.Office.Interop.Excel.Range rangeVar)
+        {
+            Microsoft.Office.Interop.Excel.Range valueRange = DisplayHeadersAndNames(rangeVar, "VFD Setup", vfdSetupItems);
+            int rowsPerVfd = vfdSetupItems.Length / vfdNames.Length;
+            for (int i = 0; i < vfdNames.Length; i++)
+            {
+                valueRange[rowsPerVfd * i + 1, 0].set_Value(Type.Missing, GetServoName(vfdNames[i]));
+                valueRange[rowsPerVfd * i + 2, 0].set_Value(Type.Missing, SetProfilesAssignedValue(rdr.ReadByte()));
+                for (int j = 3; j < rowsPerVfd; j++)
+                {
+                    valueRange[rowsPerVfd * i + j, 0].set_Value(Type.Missing, rdr.ReadByte());
+                }
+            }
+            return EndGroup(rangeVar, vfdSetupItems.Length);
+        }
 
         //labels to enable nice generic printing procedure to excel
         public object[] servo_items = new object[]{

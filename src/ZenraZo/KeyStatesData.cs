@@ -1,3 +1,4 @@
+using System.IO;
 using Microsoft.Office.Interop.Excel;
 
 namespace ZenraZo
@@ -9,5 +10,10 @@ namespace ZenraZo
     {
         public object[] keyStatesItems = {"Manual Modulation Rate", "Burner On Key State", "Lead Lag Key State",
                                               "Low Fire Key State", "Auto Man Key State"};
+
+        public Range DisplayKeyStatesData(BinaryReader rdr, Range rangeVar)
+        {
+            return DisplayByteValues(rdr, rangeVar, "Key States", keyStatesItems);
+        }
     }
 }

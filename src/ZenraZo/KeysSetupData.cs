@@ -1,3 +1,4 @@
+using System.IO;
 using Microsoft.Office.Interop.Excel;
 
 namespace ZenraZo
@@ -8,5 +9,10 @@ namespace ZenraZo
     public class KeysSetupData : DataOnExcel
     {
         public object[] keysSetupItems = {"Burner On Key", "Auto Man Key", "Low Fire Key", "Lead Lag Key"};
+
+        public Range DisplayKeysSetupData(BinaryReader rdr, Range rangeVar)
+        {
+            return DisplayByteValues(rdr, rangeVar, "Keys Setup", keysSetupItems);
+        }
     }
 }

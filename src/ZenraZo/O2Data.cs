@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Microsoft.Office.Interop.Excel;
 
 namespace ZenraZo
@@ -27,6 +28,28 @@ namespace ZenraZo
                                             "Flue Temp HI(1)", "Flue Temp HI(2)", "Flue Temp HI(3)", "Flue Temp HI(4)", 
                                             "Flue Low Time"
         };
+
+        public Range DisplayO2Data(BinaryReader rdr, Range rangeVar)
+        {
+            Range valueRange = DisplayHeadersAndNames(rangeVar, "O2 Trim", o2SetupItems);
+            for (int i = 0; i < o2SetupItems.Length; i++)
+            {
+                byte value = rdr.ReadByte();
+                if (i == 1) //assignment
+                {
+                    valueRange[i, 0].set_Value(Type.Missing, SetProfilesAssignedValue(value));
+                }
+                else if (i >= 11 && i <= 14) //fuel type (1) to (4)
+                {
+                    valueRange[i, 0].set_Value(Type.Missing, SetFuelType(value));
+                }
+                else
+                {
+                    valueRange[i, 0].set_Value(Type.Missing, value);
+                }
+            }
+            return EndGroup(rangeVar, o2SetupItems.Length);
+        }
 
         /// <summary>
         /// Despite its name, this method only returns a fuel name for a stored code and sets

@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using Microsoft.Office.Interop.Excel;
+
 namespace ZenraZo
 {
     /// <summary>
@@ -21,6 +25,48 @@ namespace ZenraZo
                                                          "PROFILE 2:", "Profile Name", "Max Modulation", "Min Modulation",
                                                          "PROFILE 3:", "Profile Name", "Max Modulation", "Min Modulation",
                                                          "PROFILE 4:", "Profile Name", "Max Modulation", "Min Modulation"};
+
+        /// <summary>
+        /// Files of revision 0 and 1 have no Min Modulation; later ones have it for each profile.
+        /// </summary>
+        public Range DisplayProfileSetupData(BinaryReader rdr, Range rangeVar, uint fileRev)
+        {
+            object[] items = fileRev < 2 ? profileSetupItems : profileSetupItemsUpdated;
+            int rowsPerProfile = items.Length / (int)Constants.MAX_PROFILES;
+            Range valueRange = DisplayHeadersAndNames(rangeVar, "Profile Setup", items);
+            // each profile is a heading row, then its name and modulation rows
+            for (int i = 0; i < items.Length; i += rowsPerProfile)
+            {
+                valueRange[i + 1, 0].set_Value(Type.Missing, GetProfileName(rdr.ReadByte()));
+                for (int j = i + 2; j < i + rowsPerProfile; j++)
+                {
+                    valueRange[j, 0].set_Value(Type.Missing, rdr.ReadByte());
+                }
+            }
+            return EndGroup(rangeVar, items.Length);
+        }
+
+        /// <summary>
+        /// Shows one profile record from rangeVar's cell: the name, a row of actuator names, then
+        /// one row per commissioning point with its number and the actuators' positions.
+        /// </summary>
+        public void DisplayProfileData(BinaryReader rdr, Range rangeVar, ServoData servoData)
+        {
+            rangeVar.set_Value(Type.Missing, profileSetupItems[1]); //"Profile Name"
+            rangeVar[0, 1].set_Value(Type.Missing, GetProfileName(rdr.ReadByte()));
+            for (int i = 1; i <= (int)Constants.MAX_ACTUATORS_IN_A_PROFILE; i++)
+            {
+                rangeVar[1, i].set_Value(Type.Missing, servoData.GetServoName(rdr.ReadByte()));
+            }
+            for (int point = 1; point <= (int)Constants.MAX_COMMISSIONING_POINTS; point++)
+            {
+                rangeVar[point + 1, 0].set_Value(Type.Missing, point);
+                for (int i = 1; i <= (int)Constants.MAX_ACTUATORS_IN_A_PROFILE; i++)
+                {
+                    rangeVar[point + 1, i].set_Value(Type.Missing, rdr.ReadUInt16());
+                }
+            }
+        }
 
         /// <summary>
         /// Maps a stored profile name code to a short name through the Constants enum values. Codes

@@ -1,3 +1,4 @@
+using System.IO;
 using Microsoft.Office.Interop.Excel;
 
 namespace ZenraZo
@@ -23,5 +24,13 @@ namespace ZenraZo
                                                      "Slave On Rate", "Slave Off Rate", "Slave 1 On Delay", "Slave 2 On Delay",
                                                      "Slave 3 On Delay", "Slave 4 On Delay", "Slave 5 On Delay",
                                                      "Slave Off Delay"};
+
+        /// <summary>
+        /// Files of revision 0 and 1 have the three-slave layout, later ones the five-slave one.
+        /// </summary>
+        public Range DisplaySequencingData(BinaryReader rdr, Range rangeVar, uint fileRev)
+        {
+            return DisplayByteValues(rdr, rangeVar, "Sequencing", fileRev < 2 ? oldSequencingItems : sequencingItems);
+        }
     }
 }
