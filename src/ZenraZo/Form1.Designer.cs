@@ -139,8 +139,10 @@ namespace ZenraZo
 
                 //use code similar to example at:
                 //https://msdn.microsoft.com/en-us/library/system.io.binaryreader(v=vs.110).aspx
-                FileStream fs;
-                BinaryReader reader;
+                FileStream fs = null;
+                BinaryReader reader = null;
+                Microsoft.Office.Interop.Excel.Application oXL1 = null;
+                Microsoft.Office.Interop.Excel._Workbook oWB2 = null;
                 
                 //create a reader object 
                 try
@@ -157,9 +159,7 @@ namespace ZenraZo
                     fileRevision = ((uint)fileRevision & 0x3F); //clear bits 6&7
 
                     //now create xls file after reading in the rest of the data
-                    Microsoft.Office.Interop.Excel.Application oXL1;
                     Microsoft.Office.Interop.Excel.Workbooks oWB1;
-                    Microsoft.Office.Interop.Excel._Workbook oWB2;
                     oXL1 = new Microsoft.Office.Interop.Excel.Application();
                     oWB1 = oXL1.Workbooks;
 
@@ -215,12 +215,6 @@ namespace ZenraZo
                         oXL1.DisplayAlerts = true; //turn back on
                     }
 
-                    //close
-                    oWB2.Close(false, Type.Missing, Type.Missing);
-                    oXL1.Quit();
-
-                    reader.Close();
-                    fs.Close();
                     fileOpened = false;
                 } //end of try block here
 
@@ -231,6 +225,27 @@ namespace ZenraZo
                                     "The error is:" + Environment.NewLine + e2.Message + Environment.NewLine,
                                     "Error!");
                     fileOpened = false;
+                }
+
+                //close, whether the file was read or not
+                finally
+                {
+                    if (oWB2 != null)
+                    {
+                        oWB2.Close(false, Type.Missing, Type.Missing);
+                    }
+                    if (oXL1 != null)
+                    {
+                        oXL1.Quit();
+                    }
+                    if (reader != null)
+                    {
+                        reader.Close();
+                    }
+                    if (fs != null)
+                    {
+                        fs.Close();
+                    }
                 }
             
                 //repaint the form
