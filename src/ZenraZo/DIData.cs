@@ -89,9 +89,7 @@ namespace ZenraZo
         }
 
         /// <summary>
-        /// Maps a stored use code to its display name. The code is cast to Constants, so each case
-        /// depends on that enum member's numeric value rather than its name. Any code without a
-        /// case shows as "Error".
+        /// Maps a stored use code to its display name. Any code without a case shows as "Error".
         /// </summary>
         private string GetDIName(byte DIName)
         {
@@ -99,33 +97,33 @@ namespace ZenraZo
             // default.
             switch ((Constants)DIName)
             {
-                case Constants.NON_FSG_VERSION:
+                case Constants.DI_UNUSED:
                     return "Unused";
-                case Constants.FSG_VERSION:
+                case Constants.BURNER_CONTROL:
                     return "Burner Control";
-                case Constants.SENSOR_DATA_ADRS:
+                case Constants.SETPT_2_SEL:
                     return "Setpt2 Select";
-                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.LOWFIRE_HOLD:
                     return "Low Fire Hold";
-                case Constants.STANDBY_SENSOR_GRP1:
+                case Constants.ALARM_RESET:
                     return "Alarm Reset";
-                case Constants.MAX_SENSORS:
+                case Constants.MANUAL_MODULATE:
                     return "Manual Modulate";
-                case Constants.PUM:
+                case Constants.O2_TRIM_ENABLE:
                     return "O2 Trim Disable";
-                case Constants.WAS:
+                case Constants.FORCED_SETBACK:
                     return "Forced Setback";
-                case Constants.PRI:
+                case Constants.SETBACK_OVERIDE:
                     return "Setback Overide";
-                case Constants.FGR:
+                case Constants.SEQUENCING:
                     return "Sequencing";
-                case Constants.AIR:
+                case Constants.SEQUENCING_OFF:
                     return "Sequencing Off";
-                case Constants.FAN:
+                case Constants.TRACK_ON:
                     return "Track On";
-                case Constants.SEC_AIR:
+                case Constants.DI_LOCKOUT:
                     return "Lockout";
-                case Constants.SLE:
+                case Constants.GAS_VALVE_PROVING_NO:
                     return "GVP Normally Open";
                 case Constants.GAS_VALVE_PROVING_NC:
                     return "GVP Normally Closed";
@@ -154,17 +152,17 @@ namespace ZenraZo
         {
             switch ((Constants)state)
             {
-                case Constants.NON_FSG_VERSION:
+                case Constants.DI_ST_ALL:
                     return "All";
-                case Constants.FSG_VERSION:
+                case Constants.DI_ST_AFTER_PRE_PURGE:
                     return "After Prepurge";
-                case Constants.SENSOR_DATA_ADRS:
+                case Constants.DI_ST_HF_PURGE_ONLY:
                     return "HF Purge Only";
-                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.DI_ST_AFTER_HF_PURGE:
                     return "After HF Purge";
-                case Constants.STANDBY_SENSOR_GRP1:
+                case Constants.DI_ST_AFTER_LF_PURGE:
                     return "After LF Purge";
-                case Constants.MAX_SENSORS:
+                case Constants.DI_ST_PTFI_MTFI_ONLY:
                     return "PTFI-MTFI";
                 default:
                     return "Error";
@@ -179,13 +177,13 @@ namespace ZenraZo
         {
             switch ((Constants)action)
             {
-                case Constants.NON_FSG_VERSION:
+                case Constants.DI_GO_TO_LOCKOUT:
                     return "Lockout";
-                case Constants.FSG_VERSION:
+                case Constants.DI_GO_TO_STANDBY_1S:
                     return "Standby 1s";
-                case Constants.SENSOR_DATA_ADRS:
+                case Constants.DI_GO_TO_STANDBY_3S:
                     return "Standby 3s";
-                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.DI_GO_TO_ALARM:
                     return "Alarm";
                 default:
                     return "Error";

@@ -174,10 +174,10 @@ namespace ZenraZo
                     switch (s)
                     {
                         case "Parameters Only":
-                            DisplayAllData(reader, oSheets, Constants.NON_FSG_VERSION); //decode all setups parameters, no sequences/profiles
+                            DisplayAllData(reader, oSheets, Constants.WITHOUT_PROFILES); //decode all setups parameters, no sequences/profiles
                             break;
                         case "Profiles and Parameters":
-                            DisplayAllData(reader, oSheets, Constants.FSG_VERSION); //decode all setup parameters and all sequences/profiles
+                            DisplayAllData(reader, oSheets, Constants.WITH_PROFILES); //decode all setup parameters and all sequences/profiles
                             break;
                         case "All Profiles Only":
                             DisplayAllProfiles(reader, oSheets);

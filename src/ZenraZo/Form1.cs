@@ -219,17 +219,16 @@ namespace ZenraZo
     {
 
         /// <summary>
-        /// Only the two members NON_FSG_VERSION (English units) and FSG_VERSION (metric units) are
-        /// tested. Any other value makes the range and setpoint decoders leave their cell or result
-        /// at its default.
+        /// Only ENGLISH_UNITS and METRIC_UNITS are tested. Any other value makes the range and
+        /// setpoint decoders leave their cell or result at its default.
         /// </summary>
         public Constants units; //stores whether Eng or Met units...
 
         /// <summary>
         /// The Constants members act here as small numeric codes for sensor type. The same code
-        /// means something different depending on the sensor slot: code TRACK_SENSOR_GRP1 is
-        /// "Track" on sensors 1-2 but "Inlet" on sensor 3. sensorNum is zero-based (0-4). Any other
-        /// value writes nothing to the cell.
+        /// means something different depending on the sensor slot: code 3 is TRACK_SENSOR_GRP1,
+        /// "Track", on sensors 1-2 but INLET_SENSOR_GRP2, "Inlet", on sensor 3. sensorNum is
+        /// zero-based (0-4). Any other value writes nothing to the cell.
         /// </summary>
         private void SetSensorType(int sensorNum, Microsoft.Office.Interop.Excel.Range rangeVar)        {
             
@@ -239,13 +238,13 @@ namespace ZenraZo
                 //switch statement for each sensor #####
                 switch (sensor_struct[sensorNum].sensor_type)
                 {
-                    case Constants.NON_FSG_VERSION: //unused
+                    case Constants.UNUSED: //unused
                         rangeVar.set_Value(Type.Missing, "Unused");
                         break;
-                    case Constants.FSG_VERSION: //water
+                    case Constants.WATER_SENSOR_GRP1: //water
                         rangeVar.set_Value(Type.Missing, "Water");
                         break;
-                    case Constants.SENSOR_DATA_ADRS: //steam
+                    case Constants.STEAM_SENSOR_GRP1: //steam
                         rangeVar.set_Value(Type.Missing, "Steam");
                         break;
                     case Constants.TRACK_SENSOR_GRP1: //track
@@ -265,22 +264,22 @@ namespace ZenraZo
                 //switch statement for each sensor #####
                 switch (sensor_struct[sensorNum].sensor_type)
                 {
-                    case Constants.NON_FSG_VERSION: //unused
+                    case Constants.UNUSED: //unused
                         rangeVar.set_Value(Type.Missing, "Unused");
                         break;
-                    case Constants.FSG_VERSION: //water
+                    case Constants.WATER_SENSOR_GRP2: //water
                         rangeVar.set_Value(Type.Missing, "Water");
                         break;
-                    case Constants.SENSOR_DATA_ADRS: //steam
+                    case Constants.STEAM_SENSOR_GRP2: //steam
                         rangeVar.set_Value(Type.Missing, "Steam");
                         break;
-                    case Constants.TRACK_SENSOR_GRP1: //track
+                    case Constants.INLET_SENSOR_GRP2: //inlet
                         rangeVar.set_Value(Type.Missing, "Inlet");
                         break;
-                    case Constants.STANDBY_SENSOR_GRP1: //standby
+                    case Constants.OUTDOOR_SENSOR_GRP2: //outdoor
                         rangeVar.set_Value(Type.Missing, "Outdoor");
                         break;
-                    case Constants.MAX_SENSORS: //max
+                    case Constants.STACK_SENSOR_GRP2: //stack
                         rangeVar.set_Value(Type.Missing, "Stack");
                         break;
                     default: //error
@@ -294,13 +293,13 @@ namespace ZenraZo
                 //switch statement for each sensor #####
                 switch (sensor_struct[sensorNum].sensor_type)
                 {
-                    case Constants.NON_FSG_VERSION: //unused
+                    case Constants.UNUSED: //unused
                         rangeVar.set_Value(Type.Missing, "Unused");
                         break;
-                    case Constants.FSG_VERSION: //water
+                    case Constants.INLET_SENSOR: //inlet
                         rangeVar.set_Value(Type.Missing, "Inlet");
                         break;
-                    case Constants.SENSOR_DATA_ADRS: //steam
+                    case Constants.FLAME_SIGNAL: //flame
                         rangeVar.set_Value(Type.Missing, "Flame");
                         break;
                     default: //error
@@ -320,15 +319,15 @@ namespace ZenraZo
 
             if (sensorNum == 0 || sensorNum == 1) //sensor 1 and 2
             {
-                if (units == Constants.NON_FSG_VERSION) //on EngUnits
+                if (units == Constants.ENGLISH_UNITS) //on EngUnits
                 {
-                    // The pressure-type code is SENSOR_DATA_ADRS. Water and standby types are
+                    // The pressure-type code is STEAM_SENSOR_GRP1. Water and standby types are
                     // treated as temperature sensors.
-                    if (sensor_struct[sensorNum].sensor_type == Constants.SENSOR_DATA_ADRS) //#### check if range is relevant
+                    if (sensor_struct[sensorNum].sensor_type == Constants.STEAM_SENSOR_GRP1) //#### check if range is relevant
                     {
                         rangeVar.set_Value(Type.Missing, SetEngPresSensorRange(sensor_struct[sensorNum].sensor_range));
                     }
-                    else if (sensor_struct[sensorNum].sensor_type == Constants.FSG_VERSION
+                    else if (sensor_struct[sensorNum].sensor_type == Constants.WATER_SENSOR_GRP1
                             || sensor_struct[sensorNum].sensor_type == Constants.STANDBY_SENSOR_GRP1)
                     {
                         rangeVar.set_Value(Type.Missing, SetEngTempSensorRange(sensor_struct[sensorNum].sensor_range));
@@ -338,13 +337,13 @@ namespace ZenraZo
                         rangeVar.set_Value(Type.Missing, "Unused");
                     }
                 }
-                else if (units == Constants.FSG_VERSION) //on metUnits
+                else if (units == Constants.METRIC_UNITS) //on metUnits
                 {
-                    if (sensor_struct[sensorNum].sensor_type == Constants.SENSOR_DATA_ADRS) //#### check if range is relevant
+                    if (sensor_struct[sensorNum].sensor_type == Constants.STEAM_SENSOR_GRP1) //#### check if range is relevant
                     {
                         rangeVar.set_Value(Type.Missing, SetMetPresSensorRange(sensor_struct[sensorNum].sensor_range));
                     }
-                    else if (sensor_struct[sensorNum].sensor_type == Constants.FSG_VERSION
+                    else if (sensor_struct[sensorNum].sensor_type == Constants.WATER_SENSOR_GRP1
                             || sensor_struct[sensorNum].sensor_type == Constants.STANDBY_SENSOR_GRP1)
                     {
                         rangeVar.set_Value(Type.Missing, SetMetTempSensorRange(sensor_struct[sensorNum].sensor_range));
@@ -358,15 +357,15 @@ namespace ZenraZo
             }//end of sen1 & 2
             else if (sensorNum == 2) //sensor 3
             {
-                if (units == Constants.NON_FSG_VERSION) //on EngUnits
+                if (units == Constants.ENGLISH_UNITS) //on EngUnits
                 {
-                    if (sensor_struct[sensorNum].sensor_type == Constants.SENSOR_DATA_ADRS) //#### check if range is relevant
+                    if (sensor_struct[sensorNum].sensor_type == Constants.STEAM_SENSOR_GRP2) //#### check if range is relevant
                     {
                         rangeVar.set_Value(Type.Missing, SetEngPresSensorRange(sensor_struct[sensorNum].sensor_range));
                     }
-                    else if (sensor_struct[sensorNum].sensor_type == Constants.FSG_VERSION
-                        || (sensor_struct[sensorNum].sensor_type >= Constants.TRACK_SENSOR_GRP1
-                        && sensor_struct[sensorNum].sensor_type <= Constants.MAX_SENSORS))
+                    else if (sensor_struct[sensorNum].sensor_type == Constants.WATER_SENSOR_GRP2
+                        || (sensor_struct[sensorNum].sensor_type >= Constants.INLET_SENSOR_GRP2
+                        && sensor_struct[sensorNum].sensor_type <= Constants.STACK_SENSOR_GRP2))
                     {
                         rangeVar.set_Value(Type.Missing, SetEngTempSensorRange(sensor_struct[sensorNum].sensor_range));
                     }
@@ -375,15 +374,15 @@ namespace ZenraZo
                         rangeVar.set_Value(Type.Missing, "Unused");
                     }
                 }
-                else if (units == Constants.FSG_VERSION) //on metUnits
+                else if (units == Constants.METRIC_UNITS) //on metUnits
                 {
-                    if (sensor_struct[sensorNum].sensor_type == Constants.SENSOR_DATA_ADRS) //#### check if range is relevant
+                    if (sensor_struct[sensorNum].sensor_type == Constants.STEAM_SENSOR_GRP2) //#### check if range is relevant
                     {
                         rangeVar.set_Value(Type.Missing, SetMetPresSensorRange(sensor_struct[sensorNum].sensor_range));
                     }
-                    else if (sensor_struct[sensorNum].sensor_type == Constants.FSG_VERSION
-                        || (sensor_struct[sensorNum].sensor_type >= Constants.TRACK_SENSOR_GRP1
-                        && sensor_struct[sensorNum].sensor_type <= Constants.MAX_SENSORS))
+                    else if (sensor_struct[sensorNum].sensor_type == Constants.WATER_SENSOR_GRP2
+                        || (sensor_struct[sensorNum].sensor_type >= Constants.INLET_SENSOR_GRP2
+                        && sensor_struct[sensorNum].sensor_type <= Constants.STACK_SENSOR_GRP2))
                     {
                         rangeVar.set_Value(Type.Missing, SetMetTempSensorRange(sensor_struct[sensorNum].sensor_range));
                     }
@@ -397,11 +396,11 @@ namespace ZenraZo
             {
                 // Sensors 4 and 5 always use the inlet-temperature table, whatever their type
                 // code.
-                if (units == Constants.NON_FSG_VERSION) //on EngUnits
+                if (units == Constants.ENGLISH_UNITS) //on EngUnits
                 {
                     rangeVar.set_Value(Type.Missing, SetEngInletTempSensorRange(sensor_struct[sensorNum].sensor_range));
                 }
-                else if (units == Constants.FSG_VERSION) //on metUnits
+                else if (units == Constants.METRIC_UNITS) //on metUnits
                 {
                     rangeVar.set_Value(Type.Missing, SetMetInletTempSensorRange(sensor_struct[sensorNum].sensor_range));
                 }
@@ -415,22 +414,22 @@ namespace ZenraZo
             string value;
             switch (rng)
             {
-                case Constants.NON_FSG_VERSION: //unused
+                case Constants.UNUSED: //unused
                     value = "Unused";
                     break;
-                case Constants.FSG_VERSION: //15psi
+                case Constants.PRESSURE_IN_PSI_0_15: //15psi
                     value = "15psi";
                     break;
-                case Constants.SENSOR_DATA_ADRS: //30psi
+                case Constants.PRESSURE_IN_PSI_0_30: //30psi
                     value = "30psi";
                     break;
-                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.PRESSURE_IN_PSI_0_200:
                     value = "200psi";
                     break;
-                case Constants.STANDBY_SENSOR_GRP1:
+                case Constants.PRESSURE_IN_PSI_0_300:
                     value = "300psi";
                     break;
-                case Constants.MAX_SENSORS:
+                case Constants.PRESSURE_IN_PSI_ABS_25:
                     value = "25psi";
                     break;
                 default:
@@ -450,22 +449,22 @@ namespace ZenraZo
 
             switch (rng)
             {
-                case Constants.NON_FSG_VERSION: //unused
+                case Constants.UNUSED: //unused
                     value = "Unused";
                     break;
-                case Constants.FSG_VERSION: //15psi = 1030mB
+                case Constants.PRESSURE_IN_MBAR_0_1030: //15psi = 1030mB
                     value = "1030mB";
                     break;
-                case Constants.SENSOR_DATA_ADRS: //30psi = 2070mB
+                case Constants.PRESSURE_IN_MBAR_0_2070: //30psi = 2070mB
                     value = "2070mB";
                     break;
-                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.PRESSURE_IN_BAR_0_13P8:
                     value = "13.8B";
                     break;
-                case Constants.STANDBY_SENSOR_GRP1:
+                case Constants.PRESSURE_IN_BAR_0_20P7:
                     value = "20.7B";
                     break;
-                case Constants.MAX_SENSORS:
+                case Constants.PRESSURE_IN_MBAR_ABS_1720:
                     value = "1720mB";
                     break;
                 default:
@@ -476,7 +475,7 @@ namespace ZenraZo
         }
 
         /// <summary>
-        /// The temperature range codes give span labels. Codes above SENSOR_DATA_ADRS are not valid
+        /// The temperature range codes give span labels. Codes above TEMP_IN_F_32_752 are not valid
         /// here and give "Error".
         /// </summary>
         private String SetEngTempSensorRange(Constants rng)
@@ -484,13 +483,13 @@ namespace ZenraZo
             string value;
             switch (rng)
             {
-                case Constants.NON_FSG_VERSION: //unused
+                case Constants.UNUSED: //unused
                     value = "Unused";
                     break;
-                case Constants.FSG_VERSION:
+                case Constants.TEMP_IN_F_32_350:
                     value = "32-350F";
                     break;
-                case Constants.SENSOR_DATA_ADRS:
+                case Constants.TEMP_IN_F_32_752:
                     value = "32-752F";
                     break;
                 default:
@@ -505,13 +504,13 @@ namespace ZenraZo
             string value;
             switch (rng)
             {
-                case Constants.NON_FSG_VERSION: //unused
+                case Constants.UNUSED: //unused
                     value = "Unused";
                     break;
-                case Constants.FSG_VERSION:
+                case Constants.TEMP_IN_C_0_176:
                     value = "0-176C";
                     break;
-                case Constants.SENSOR_DATA_ADRS://conversion ok
+                case Constants.TEMP_IN_C_0_400://conversion ok
                     value = "0-400C";
                     break;
                 default:
@@ -523,23 +522,23 @@ namespace ZenraZo
 
         /// <summary>
         /// The inlet table gives a single limit value, not a span, and accepts one more code
-        /// (TRACK_SENSOR_GRP1) than the general temperature table.
+        /// (INLET_TEMP_IN_F_350) than the general temperature table.
         /// </summary>
         private String SetEngInletTempSensorRange(Constants rng)
         {
             string value;
             switch (rng)
             {
-                case Constants.NON_FSG_VERSION: //unused
+                case Constants.UNUSED: //unused
                     value = "Unused";
                     break;
-                case Constants.FSG_VERSION://32to350F
+                case Constants.INLET_TEMP_IN_F_300:
                     value = "300F";
                     break;
-                case Constants.SENSOR_DATA_ADRS://32to752F
+                case Constants.INLET_TEMP_IN_F_140:
                     value = "140F";
                     break;
-                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.INLET_TEMP_IN_F_350:
                     value = "350F";
                     break;
                 default:
@@ -558,16 +557,16 @@ namespace ZenraZo
             string value;
             switch (rng)
             {
-                case Constants.NON_FSG_VERSION: //unused
+                case Constants.UNUSED: //unused
                     value = "Unused";
                     break;
-                case Constants.FSG_VERSION://0to176C
+                case Constants.INLET_TEMP_IN_C_149:
                     value = "149C";
                     break;
-                case Constants.SENSOR_DATA_ADRS://0to400C
+                case Constants.INLET_TEMP_IN_C_60:
                     value = "60C";
                     break;
-                case Constants.TRACK_SENSOR_GRP1://up to Track (350F) conversion
+                case Constants.INLET_TEMP_IN_C_176://up to Track (350F) conversion
                     value = "176C";
                     break;
                 default:
@@ -651,14 +650,14 @@ namespace ZenraZo
             }
             else if (sensor_num == 1 || sensor_num == 2) // then units depend on sensor
             {
-                if (units == Constants.NON_FSG_VERSION) // #on EngUnits
+                if (units == Constants.ENGLISH_UNITS) // #on EngUnits
                 {
                     //need to convert to US
-                    if (sensor_struct[sensor_num - 1].sensor_type == Constants.SENSOR_DATA_ADRS)
+                    if (sensor_struct[sensor_num - 1].sensor_type == Constants.STEAM_SENSOR_GRP1)
                     {
                         value = SetEngPresValueMsg(setptItem, sensor_num);
                     }
-                    else if (sensor_struct[sensor_num - 1].sensor_type == Constants.FSG_VERSION ||
+                    else if (sensor_struct[sensor_num - 1].sensor_type == Constants.WATER_SENSOR_GRP1 ||
                         sensor_struct[sensor_num - 1].sensor_type == Constants.STANDBY_SENSOR_GRP1)
                     {
                         value = SetEngTempValueMsg(setptItem);
@@ -668,13 +667,13 @@ namespace ZenraZo
                         value = "error";
                     }
                 }
-                else if (units == Constants.FSG_VERSION) //##on MetUnits
+                else if (units == Constants.METRIC_UNITS) //##on MetUnits
                 {
-                    if (sensor_struct[sensor_num - 1].sensor_type == Constants.SENSOR_DATA_ADRS)
+                    if (sensor_struct[sensor_num - 1].sensor_type == Constants.STEAM_SENSOR_GRP1)
                     {
                         value = SetMetPresValueMsg(setptItem, sensor_num);
                     }
-                    else if (sensor_struct[sensor_num - 1].sensor_type == Constants.FSG_VERSION ||
+                    else if (sensor_struct[sensor_num - 1].sensor_type == Constants.WATER_SENSOR_GRP1 ||
                         sensor_struct[sensor_num - 1].sensor_type == Constants.STANDBY_SENSOR_GRP1)
                     {
                         value = SetMetTempValueMsg(setptItem);
@@ -690,26 +689,26 @@ namespace ZenraZo
                 // Type codes not listed for sensor 3 fall to default and keep "error".
                 switch (sensor_struct[sensor_num - 1].sensor_type)
                 {
-                    case Constants.SENSOR_DATA_ADRS:
-                        if (units == Constants.NON_FSG_VERSION)//on EngUnits
+                    case Constants.STEAM_SENSOR_GRP2:
+                        if (units == Constants.ENGLISH_UNITS)//on EngUnits
                         {
                             value = SetEngPresValueMsg(setptItem, sensor_num);
                         }
-                        else if (units == Constants.FSG_VERSION)
+                        else if (units == Constants.METRIC_UNITS)
                         {
                             value = SetMetPresValueMsg(setptItem, sensor_num);
                         }
                         break;
-                    case Constants.FSG_VERSION:
+                    case Constants.WATER_SENSOR_GRP2:
 
-                    case Constants.TRACK_SENSOR_GRP1:
-                    case Constants.STANDBY_SENSOR_GRP1:
-                    case Constants.MAX_SENSORS:
-                        if (units == Constants.NON_FSG_VERSION)//on EngUnits
+                    case Constants.INLET_SENSOR_GRP2:
+                    case Constants.OUTDOOR_SENSOR_GRP2:
+                    case Constants.STACK_SENSOR_GRP2:
+                        if (units == Constants.ENGLISH_UNITS)//on EngUnits
                         {
                             value = SetEngTempValueMsg(setptItem);
                         }
-                        else if (units == Constants.FSG_VERSION)
+                        else if (units == Constants.METRIC_UNITS)
                         {
                             value = SetMetTempValueMsg(setptItem);
                         }
@@ -733,14 +732,14 @@ namespace ZenraZo
             switch (sensor_struct[sensor_num - 1].sensor_range)
             {
                 //on 15psi, 30psi & 25 psi
-                case Constants.FSG_VERSION:
-                case Constants.SENSOR_DATA_ADRS:
-                case Constants.MAX_SENSORS:
+                case Constants.PRESSURE_IN_PSI_0_15:
+                case Constants.PRESSURE_IN_PSI_0_30:
+                case Constants.PRESSURE_IN_PSI_ABS_25:
                     value = ((float)setptItem / 10).ToString() + " psi";
                     break;
                 //on 200psi & 300psi
-                case Constants.TRACK_SENSOR_GRP1:
-                case Constants.STANDBY_SENSOR_GRP1:
+                case Constants.PRESSURE_IN_PSI_0_200:
+                case Constants.PRESSURE_IN_PSI_0_300:
                     value = (setptItem).ToString() + " psi";
                     break;
                 default:
@@ -779,14 +778,14 @@ namespace ZenraZo
             switch (sensor_struct[sensor_num - 1].sensor_range)
             {
                 //on 15psi, 30psi & 25 psi
-                case Constants.FSG_VERSION:
-                case Constants.SENSOR_DATA_ADRS:
-                case Constants.MAX_SENSORS:
+                case Constants.PRESSURE_IN_MBAR_0_1030:
+                case Constants.PRESSURE_IN_MBAR_0_2070:
+                case Constants.PRESSURE_IN_MBAR_ABS_1720:
                     value = (setptItem).ToString() + " mB";
                     break;
                 //on 200psi & 300psi
-                case Constants.TRACK_SENSOR_GRP1:
-                case Constants.STANDBY_SENSOR_GRP1:
+                case Constants.PRESSURE_IN_BAR_0_13P8:
+                case Constants.PRESSURE_IN_BAR_0_20P7:
                     value = ((float)setptItem / 100).ToString() + " B";
                     break;
                 default:
@@ -938,27 +937,27 @@ namespace ZenraZo
         //public string method to read servo name
         public string GetServoName(byte servoName)
         {
-            // The byte casts let the same Constants members serve as servo name codes. Each case
-            // value must be distinct, or the switch will not compile.
+            // The byte casts let the servo name codes of Constants be compared with the stored
+            // byte.
             string value;
             switch (servoName)
             {
-                case (byte)Constants.NON_FSG_VERSION: //unused
+                case (byte)Constants.NO_SERVO: //unused
                     value = "Unused";
                     break;
-                case (byte)Constants.FSG_VERSION: 
+                case (byte)Constants.FU1: 
                     value = "Fu1";
                     break;
-                case (byte)Constants.SENSOR_DATA_ADRS: 
+                case (byte)Constants.FU2: 
                     value = "Fu2";
                     break;
-                case (byte)Constants.TRACK_SENSOR_GRP1: 
+                case (byte)Constants.GAS: 
                     value = "Gas";
                     break;
-                case (byte)Constants.STANDBY_SENSOR_GRP1: 
+                case (byte)Constants.OIL: 
                     value = "Oil";
                     break;
-                case (byte)Constants.MAX_SENSORS: 
+                case (byte)Constants.CUP: 
                     value = "Cup";
                     break;
                 //funky types

@@ -59,21 +59,21 @@ namespace ZenraZo
         {
             switch ((Constants)name)
             {
-                case Constants.NON_FSG_VERSION:
+                case Constants.UNUSED_TYPE:
                     return "None";
-                case Constants.FSG_VERSION:
+                case Constants.NATURAL_GAS:
                     return "Natural Gas";
-                case Constants.SENSOR_DATA_ADRS:
+                case Constants.OIL2:
                     return "Oil #2";
-                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.OIL6:
                     return "Oil #6";
-                case Constants.STANDBY_SENSOR_GRP1:
+                case Constants.LPG:
                     return "LNG";
-                case Constants.MAX_SENSORS:
+                case Constants.COKE:
                     return "Coke";
-                case Constants.PUM:
+                case Constants.METHANE:
                     return "Methane";
-                case Constants.WAS:
+                case Constants.PROPANE:
                     return "Propane";
                 default:
                     return "Error";

@@ -76,29 +76,29 @@ namespace ZenraZo
         {
             switch ((Constants)name)
             {
-                case Constants.NON_FSG_VERSION:
+                case Constants.PROFILE_NONE:
                     return "None";
-                case Constants.FSG_VERSION:
+                case Constants.GAS_PROFILE:
                     return "Gas";
-                case Constants.SENSOR_DATA_ADRS:
+                case Constants.WAS_PROFILE:
                     return "Was";
-                case Constants.TRACK_SENSOR_GRP1:
+                case Constants.FUE_PROFILE:
                     return "Fue";
-                case Constants.STANDBY_SENSOR_GRP1:
+                case Constants.COG_PROFILE:
                     return "Cog";
-                case Constants.MAX_SENSORS:
+                case Constants.SOL_PROFILE:
                     return "Sol";
-                case Constants.PUM:
+                case Constants.OIL_PROFILE:
                     return "Oil";
-                case Constants.WAS:
+                case Constants.HVY_PROFILE:
                     return "Hvy";
-                case Constants.PRI:
+                case Constants.GAS1_PROFILE:
                     return "Gas1";
-                case Constants.FGR:
+                case Constants.GAS2_PROFILE:
                     return "Gas2";
-                case Constants.AIR:
+                case Constants.OIL1_PROFILE:
                     return "Oil1";
-                case Constants.FAN:
+                case Constants.OIL2_PROFILE:
                     return "Oil2";
                 default:
                     return "Error";

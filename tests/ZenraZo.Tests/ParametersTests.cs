@@ -9,7 +9,7 @@ namespace ZenraZo.Tests
     {
         private static dynamic Parameters(SdCardFile file)
         {
-            return file.Display("DisplayAllData", Constants.NON_FSG_VERSION).Single();
+            return file.Display("DisplayAllData", Constants.WITHOUT_PROFILES).Single();
         }
 
         // each expected row is "row text", the text being the row's cells joined by tabs
@@ -64,7 +64,7 @@ namespace ZenraZo.Tests
         [Fact]
         public void FsgFileAddsFsgGroupsAndAGenericGroupForEachGenericInput()
         {
-            dynamic sheet = SdCardFile.Settings(0x82, true).Display("DisplayAllData", Constants.NON_FSG_VERSION).Single();
+            dynamic sheet = SdCardFile.Settings(0x82, true).Display("DisplayAllData", Constants.WITHOUT_PROFILES).Single();
 
             AssertRows(sheet, "319 Passcode Setup", "320 Site Code\t1234", "321 ",
                 "322 FSG Digital Inputs", "323 DI 11:", "324 Use\tPurge Hold", "328 Use\tGeneric", "329 Assignment\t2",
@@ -100,7 +100,7 @@ namespace ZenraZo.Tests
         {
             byte[] file = SdCardFile.Settings(2, false).Truncated(250);
 
-            Assert.Throws<EndOfStreamException>(() => SdCardFile.Display(file, "DisplayAllData", Constants.NON_FSG_VERSION));
+            Assert.Throws<EndOfStreamException>(() => SdCardFile.Display(file, "DisplayAllData", Constants.WITHOUT_PROFILES));
         }
     }
 }

@@ -26,7 +26,7 @@ namespace ZenraZo.Tests
         public void ProfilesAndParametersAddsFourProfileSheets()
         {
             var sheets = SdCardFile.Settings(2, false).Profile(1).Profile(2).Profile(3).Profile(4)
-                .Display("DisplayAllData", Constants.FSG_VERSION);
+                .Display("DisplayAllData", Constants.WITH_PROFILES);
 
             Assert.Equal(new[] { "Parameters", "Profile 1", "Profile 2", "Profile 3", "Profile 4" }, sheets.Select(sheet => (string)sheet.Name));
             Assert.Equal("Site Code\t1234", SdCardFile.Row(sheets[0], 320));
