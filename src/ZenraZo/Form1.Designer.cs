@@ -141,8 +141,8 @@ namespace ZenraZo
                 //https://msdn.microsoft.com/en-us/library/system.io.binaryreader(v=vs.110).aspx
                 FileStream fs = null;
                 BinaryReader reader = null;
-                Microsoft.Office.Interop.Excel.Application oXL1 = null;
-                Microsoft.Office.Interop.Excel._Workbook oWB2 = null;
+                Microsoft.Office.Interop.Excel.Application oXL = null;
+                Microsoft.Office.Interop.Excel._Workbook oWB = null;
                 
                 //create a reader object 
                 try
@@ -155,23 +155,18 @@ namespace ZenraZo
                     
                     //peek at revision & FSG file type
                     fileRevision = reader.ReadByte(); //bit 7 = 1 indicates FSG file; bit 6 reserved; bits 0-5 code revision level 
-                    fsgFile = ((uint)fileRevision >> 7); //hold bit 7
-                    fileRevision = ((uint)fileRevision & 0x3F); //clear bits 6&7
+                    fsgFile = fileRevision >> 7; //hold bit 7
+                    fileRevision = fileRevision & 0x3F; //clear bits 6&7
 
                     //now create xls file after reading in the rest of the data
-                    Microsoft.Office.Interop.Excel.Workbooks oWB1;
-                    oXL1 = new Microsoft.Office.Interop.Excel.Application();
-                    oWB1 = oXL1.Workbooks;
-
-                    oWB2 = oWB1.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
+                    oXL = new Microsoft.Office.Interop.Excel.Application();
+                    oWB = oXL.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
 
                     //size the sheet
-                    Microsoft.Office.Interop.Excel.Sheets oSheets = oWB2.Worksheets;
+                    Microsoft.Office.Interop.Excel.Sheets oSheets = oWB.Worksheets;
 
                     //determine which format to decode to...
-                    string s;
-                    s = (string)comboBox1.SelectedItem;
-                    switch (s)
+                    switch ((string)comboBox1.SelectedItem)
                     {
                         case "Parameters Only":
                             DisplayAllData(reader, oSheets, Constants.WITHOUT_PROFILES); //decode all setups parameters, no sequences/profiles
@@ -206,13 +201,13 @@ namespace ZenraZo
                     result = saveFileDialog1.ShowDialog(); 
                     if (result == DialogResult.OK)
                     {
-                        oXL1.DisplayAlerts = false; //supress default dialog
-                        oWB2.SaveAs(saveFileDialog1.FileName,
+                        oXL.DisplayAlerts = false; //supress default dialog
+                        oWB.SaveAs(saveFileDialog1.FileName,
                                     Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel5,
                                     Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                     Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange,
                                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing); //use your dialog's filename here!****
-                        oXL1.DisplayAlerts = true; //turn back on
+                        oXL.DisplayAlerts = true; //turn back on
                     }
 
                     fileOpened = false;
@@ -230,13 +225,13 @@ namespace ZenraZo
                 //close, whether the file was read or not
                 finally
                 {
-                    if (oWB2 != null)
+                    if (oWB != null)
                     {
-                        oWB2.Close(false, Type.Missing, Type.Missing);
+                        oWB.Close(false, Type.Missing, Type.Missing);
                     }
-                    if (oXL1 != null)
+                    if (oXL != null)
                     {
-                        oXL1.Quit();
+                        oXL.Quit();
                     }
                     if (reader != null)
                     {
@@ -256,9 +251,7 @@ namespace ZenraZo
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string s;
-            s = (string)comboBox1.SelectedItem;
-            switch (s)
+            switch ((string)comboBox1.SelectedItem)
             {
                 case "Parameters Only":
                     this.openFileDialog1.Filter = "Parameters Only (*.SPD)|*.SPD";

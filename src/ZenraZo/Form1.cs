@@ -755,16 +755,12 @@ namespace ZenraZo
         /// </summary>
         private string SetEngTempValueMsg(short setptItem)
         {
-            string value;
-            value = (setptItem).ToString() + " ºF";
-            return value;
+            return setptItem.ToString() + " ºF";
         } //end of eng temp decoding
 
         private string SetMetTempValueMsg(short setptItem)
         {
-            string value;
-            value = (setptItem).ToString() + " ºC";
-            return value;
+            return setptItem.ToString() + " ºC";
         } //end of met temp decoding
 
         /// <summary>
