@@ -51,7 +51,7 @@ namespace ZenraZo
             rangeVar = keysSetupData.DisplayKeysSetupData(rdr, rangeVar);
             rangeVar = keyStatesData.DisplayKeyStatesData(rdr, rangeVar);
             pCodeData.DisplayPCodeData(rdr, rangeVar);
-            if (fsgFile == 1)
+            if (fsgFile == (uint)Constants.FSG_VERSION)
             {
                 rangeVar = diData.DisplayFsgDIData(rdr, rangeVar[pCodeData.pcode_items.Length + 2, 0]);
                 rangeVar = fsgData.DisplayFSGData(rdr, rangeVar);
@@ -170,7 +170,7 @@ namespace ZenraZo
             numOfProfiles = 0;
             // The first pass only counts set bits, so the second pass knows when the last number
             // is written and adds no trailing comma.
-            for (i = 0; i < 4; i++) //check the four bits of the number encoding profile(s)
+            for (i = 0; i < (int)Constants.MAX_PROFILES; i++) //check the four bits of the number encoding profile(s)
             {
                 if ((((assignedNum) >> i) & 0x1) == 1)
                 {
@@ -183,7 +183,7 @@ namespace ZenraZo
             {
                 // Profiles are listed from the highest bit down and numbered 1 to 4, so 0x05 (bits
                 // 0 and 2) gives "3,1" and 0x0F gives "4,3,2,1".
-                for (i = 4; i > 0; i--)
+                for (i = (byte)Constants.MAX_PROFILES; i > 0; i--)
                 {
                     if ((((assignedNum) >> (i - 1)) & 0x1) == 1)
                     {
@@ -577,7 +577,7 @@ namespace ZenraZo
         } //end of decode sensor range
 
         //arrays of sensor components
-        public Sensor_Struct_Type[] sensor_struct = new Sensor_Struct_Type[5];
+        public Sensor_Struct_Type[] sensor_struct = new Sensor_Struct_Type[(int)Constants.MAX_SENSORS];
 
 
         //labels to enable nice generic printing procedure to excel
@@ -920,7 +920,7 @@ namespace ZenraZo
             // 0x0006 (bits 1 and 2) gives 2 servos.
             byte i;
             byte numOfServos = 0;
-            for (i = 1; i <= 10; i++) //check rightmost 10 bits of word
+            for (i = 1; i <= (int)Constants.MAX_ACTUATORS; i++) //check rightmost 10 bits of word
             {
                 if (((foundWord) >> i & 0x0001) == 1) //zero no servos installed
                 {
@@ -995,11 +995,11 @@ namespace ZenraZo
         /// There is one entry per servo position, matching the ten SERVO blocks in servo_items and
         /// the ten bits counted in GetNumOfServos.
         /// </summary>
-        public Servo_Struct_Type[] servoStruct = new Servo_Struct_Type[10];
+        public Servo_Struct_Type[] servoStruct = new Servo_Struct_Type[(int)Constants.MAX_ACTUATORS];
         /// <summary>
         /// There are two entries, matching the VFD 1 and VFD 2 blocks of vfdSetupItems.
         /// </summary>
-        public byte[] vfdNames = new byte[2];
+        public byte[] vfdNames = new byte[(int)Constants.MAX_VFDS];
 
         /// <summary>
         /// Reads the servo block up to the two VFD names, which are kept for the VFD group, and
