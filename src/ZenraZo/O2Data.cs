@@ -41,7 +41,7 @@ namespace ZenraZo
                 }
                 else if (i >= 11 && i <= 14) //fuel type (1) to (4)
                 {
-                    valueRange[i, 0].set_Value(Type.Missing, SetFuelType(value));
+                    valueRange[i, 0].set_Value(Type.Missing, GetFuelType(value));
                 }
                 else
                 {
@@ -52,10 +52,9 @@ namespace ZenraZo
         }
 
         /// <summary>
-        /// Despite its name, this method only returns a fuel name for a stored code and sets
-        /// nothing. Codes beyond the eighth case give "Error".
+        /// Maps a stored fuel type code to its name. Codes beyond the eighth case give "Error".
         /// </summary>
-        private string SetFuelType(byte name)
+        private string GetFuelType(byte name)
         {
             switch ((Constants)name)
             {
